@@ -429,7 +429,7 @@ namespace Media2DICOM
                     var bytes = File.ReadAllBytes(imagePath);
                     using (MemoryStream ms = new MemoryStream(bytes))
                     {
-                        using (Image img = Image.FromStream(ms))
+                        using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms))
                         {
                             var fragment = new DicomOtherByteFragment(DicomTag.PixelData);
                             // An empty first fragment stands for the empty basic offset table that
