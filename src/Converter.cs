@@ -257,6 +257,7 @@ namespace Media2DICOM
             if (uidString.Length > 64)
             {
                 stringBuilder.Length = 60;
+                uidString = stringBuilder.ToString();
                 int lastPeriod = uidString.LastIndexOf('.');
                 uidString = uidString.Substring(0, lastPeriod);
             }
