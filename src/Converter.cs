@@ -455,7 +455,7 @@ namespace Media2DICOM
             }
             else if (Project.asset.file_type == FileType.model)
             {
-                byte[] model_bytes = File.ReadAllBytes(asset.source_path);
+                byte[] model_bytes = File.ReadAllBytes(asset.converted_paths[0]);
                 // The length tag keeps the true size before padding. For example, a 1001-byte STL
                 // records 1001 and stores 1002 bytes, the last being zero.
                 dataset.Add(DicomTag.EncapsulatedDocumentLength, (uint)model_bytes.Length);

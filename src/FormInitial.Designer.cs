@@ -243,7 +243,7 @@ namespace Media2DICOM
             // 
             // openVideoFileDialog
             // 
-            this.openVideoFileDialog.Filter = "Video file |*.mp4|3D Models|*.stl|Images|*.jpeg;*.jpg;*.png;*.bmp";
+            this.openVideoFileDialog.Filter = "Video file |*.mp4|3D Models|*.stl;*.obj|Images|*.jpeg;*.jpg;*.png;*.bmp";
             this.openVideoFileDialog.Multiselect = true;
             this.openVideoFileDialog.Title = "Select a media file";
             // 

@@ -207,7 +207,7 @@ namespace Media2DICOM
             {
                 nextFrameButton.Visible = false;
                 previousFrameButton.Visible = false;
-                BindingSource binding = new BindingSource();
+                BindingSource binding = new BindingSource(typeof(Model), null);
                 foreach (Asset asset in Project.assets)
                 {
                     binding.Add(asset);
@@ -1131,12 +1131,21 @@ namespace Media2DICOM
 
         public void BuildGrid()
         {
-            BindingSource binding = new BindingSource();
+            BindingSource binding = new BindingSource(typeof(Model), null);
             foreach (Asset asset in Project.assets)
             {
                 binding.Add(asset);
             }
+            // Under Mono a grid without a window regenerates its columns when it is first shown,
+            // losing the settings below, and names them after their DisplayName. Making the window
+            // first, and naming the columns after their properties as .NET does, keeps them.
+            IntPtr gridWindow = modelAssetGrid.Handle;
             modelAssetGrid.DataSource = binding;
+            foreach (DataGridViewColumn column in modelAssetGrid.Columns)
+            {
+                column.HeaderText = column.Name;
+                column.Name = column.DataPropertyName;
+            }
             // Column names are the Asset and Model property names. Renaming a property breaks
             // these lookups with an exception.
             modelAssetGrid.Columns["file_name"].DisplayIndex = 0;
