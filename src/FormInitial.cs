@@ -102,6 +102,9 @@ namespace Media2DICOM
             videoPlayer.settings.autoStart = false;
             videoPlayer.settings.volume = 0;
             frameGeneratorBGWorker.WorkerSupportsCancellation = true;
+            // Under Mono a preview loaded in the background has the '\' of the cache paths turned
+            // into '/'; loading it at once keeps the path as it is.
+            previewFrameBox.WaitOnLoad = true;
 
             ClearAllFields();
             // The syntax handler returns without effect while no asset is loaded, so the default
@@ -1517,7 +1520,7 @@ namespace Media2DICOM
                 temp = temp * (float)videoPlayer.currentMedia.duration;
                 videoPlayer.Ctlcontrols.currentPosition = temp;
                 float vidFrame = ((float)this.selectionRangeSlider1.Value * (float)Project.video.frame_count) / (float)maxRange;
-                FrameToTimeStamp(currentTimeLabel, (int)vidFrame);
+                FrameToTimeStamp(currentTimeLabel, vidFrame / (float)Project.video.frameRate);
             }
         }
 

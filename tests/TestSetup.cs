@@ -40,6 +40,18 @@ namespace Media2DICOM.Tests
             }
         }
 
+        /// <summary>A 4-second, 10 fps test video of 64 x 48 made by ffmpeg.</summary>
+        public static string Clip()
+        {
+            var clip = Path.Combine(NewFolder(), "clip.mp4");
+            var info = new ProcessStartInfo("ffmpeg", $"-v error -f lavfi -i testsrc=duration=4:size=64x48:rate=10 -pix_fmt yuv420p \"{clip}\"") { UseShellExecute = false };
+            using (var process = Process.Start(info))
+            {
+                process.WaitForExit();
+            }
+            return clip;
+        }
+
         /// <summary>A reference DICOM made by dcmtk (dump2dcm) with a patient, a study and a series.</summary>
         public static string ReferenceDicom(string syntaxOption = "+te")
         {
