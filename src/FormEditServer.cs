@@ -58,7 +58,7 @@ namespace Media2DICOM
             if (server == null)
             {
                 servers.Add(checkedServer);
-                ((BindingSource)grid.DataSource).Add(checkedServer);
+                grid.DataSource = new BindingSource(servers, null);
             }
             else
             {

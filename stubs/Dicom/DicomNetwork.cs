@@ -30,7 +30,29 @@ namespace Dicom.Network
             this.fileName = fileName;
         }
 
-        internal override void Send(DicomClient client) => client.Run("storescu", new string[0], fileName);
+        /// <summary>
+        /// storescu proposes the file's own SOP class and transfer syntax, from an association
+        /// profile written for it, so that compressed files are sent as they are.
+        /// </summary>
+        internal override void Send(DicomClient client)
+        {
+            var dataset = DicomFile.Open(fileName).Dataset;
+            var profile = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllLines(profile, new[]
+                {
+                    "[[TransferSyntaxes]]", "[File]", "TransferSyntax1 = " + dataset.InternalTransferSyntax.UID,
+                    "[[PresentationContexts]]", "[File]", $"PresentationContext1 = {dataset.GetValue<string>(DicomTag.SOPClassUID, 0)}\\File",
+                    "[[Profiles]]", "[File]", "PresentationContexts = File"
+                });
+                client.Run("storescu", new[] { "-xf", profile, "File" }, fileName);
+            }
+            finally
+            {
+                File.Delete(profile);
+            }
+        }
     }
 
     public enum DicomQueryRetrieveLevel
