@@ -41,16 +41,16 @@ namespace Media2DICOM
             return results;
         }
 
-        private async void searchButton_Click(object sender, EventArgs e)
+        /// <summary>
+        /// The studies of the patients whose name starts with patientName (all, when it is empty)
+        /// and whose ID is patientID (any, when it is empty).
+        /// </summary>
+        internal static async Task<List<Study>> FindStudies(Server server, string patientName, string patientID)
         {
-            studyList.DataSource = null;
-            seriesList.DataSource = null;
-            // A name matches every patient whose name starts with it.
-            string name = patientNameField.Text.Trim();
             var keys = new DicomDataset
             {
-                { DicomTag.PatientName, name == "" ? "" : name + "*" },
-                { DicomTag.PatientID, patientIDField.Text.Trim() },
+                { DicomTag.PatientName, patientName == "" ? "" : patientName + "*" },
+                { DicomTag.PatientID, patientID },
                 { DicomTag.PatientBirthDate, "" },
                 { DicomTag.PatientSex, "" },
                 { DicomTag.StudyInstanceUID, "" },
@@ -61,9 +61,43 @@ namespace Media2DICOM
                 { DicomTag.AccessionNumber, "" },
                 { DicomTag.ReferringPhysicianName, "" },
             };
+            return (await Find(server, DicomQueryRetrieveLevel.Study, keys)).Select(d => new Study(d, server)).ToList();
+        }
+
+        internal static async Task<List<Series>> FindSeries(Server server, Study study)
+        {
+            var keys = new DicomDataset
+            {
+                { DicomTag.StudyInstanceUID, study.instanceUID },
+                { DicomTag.SeriesInstanceUID, "" },
+                { DicomTag.SeriesNumber, "" },
+                { DicomTag.SeriesDescription, "" },
+                { DicomTag.Modality, "" },
+                { DicomTag.SeriesDate, "" },
+                { DicomTag.SeriesTime, "" },
+            };
+            var datasets = await Find(server, DicomQueryRetrieveLevel.Series, keys);
+            study.series.Clear();
+            return datasets.Select(d => new Series(study, d)).ToList();
+        }
+
+        /// <summary>
+        /// A study query does not return series attributes, so the export's modality and series
+        /// reference are taken from the chosen series.
+        /// </summary>
+        internal static void AddSeriesToReference(Series series)
+        {
+            series.study.dataset.AddOrUpdate(DicomTag.Modality, series.modality);
+            series.study.dataset.AddOrUpdate(DicomTag.SeriesInstanceUID, series.id);
+        }
+
+        private async void searchButton_Click(object sender, EventArgs e)
+        {
+            studyList.DataSource = null;
+            seriesList.DataSource = null;
             await Query(async () =>
             {
-                var studies = (await Find(server, DicomQueryRetrieveLevel.Study, keys)).Select(d => new Study(d, server)).ToList();
+                var studies = await FindStudies(server, patientNameField.Text.Trim(), patientIDField.Text.Trim());
                 studyList.DataSource = studies;
                 return $"{studies.Count} studies found.";
             });
@@ -76,22 +110,11 @@ namespace Media2DICOM
                 return;
             }
             seriesList.DataSource = null;
-            var keys = new DicomDataset
-            {
-                { DicomTag.StudyInstanceUID, study.instanceUID },
-                { DicomTag.SeriesInstanceUID, "" },
-                { DicomTag.SeriesNumber, "" },
-                { DicomTag.SeriesDescription, "" },
-                { DicomTag.Modality, "" },
-                { DicomTag.SeriesDate, "" },
-                { DicomTag.SeriesTime, "" },
-            };
             await Query(async () =>
             {
-                var datasets = await Find(server, DicomQueryRetrieveLevel.Series, keys);
-                study.series.Clear();
-                seriesList.DataSource = datasets.Select(d => new Series(study, d)).ToList();
-                return $"{datasets.Count} series found.";
+                var series = await FindSeries(server, study);
+                seriesList.DataSource = series;
+                return $"{series.Count} series found.";
             });
         }
 
@@ -115,10 +138,7 @@ namespace Media2DICOM
             {
                 return;
             }
-            // A study query does not return series attributes, so the export's modality and
-            // series reference come from the chosen series.
-            series.study.dataset.AddOrUpdate(DicomTag.Modality, series.modality);
-            series.study.dataset.AddOrUpdate(DicomTag.SeriesInstanceUID, series.id);
+            AddSeriesToReference(series);
             form.LoadDicom(series.study, series, server);
             Close();
         }
