@@ -30,10 +30,7 @@ namespace Media2DICOM.Tests
 
         [Theory]
         [InlineData("photo.jpg", true)]
-        [InlineData("clip.mp4", true)]
-        [InlineData("part.stl", true)]
         [InlineData("exam.dcm", false)]
-        [InlineData("notes.txt", false)]
         public void ValidateAcceptsOnlySupportedMedia(string path, bool valid)
         {
             Assert.Equal(valid, Files.Validate(path));

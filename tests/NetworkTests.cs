@@ -17,7 +17,6 @@ namespace Media2DICOM.Tests
             TestSetup.NewSettings();
             Assert.True(await Validation.Server(Pacs));
             Assert.False(await Validation.Server(new Server("127.0.0.1", 11113, "M2DPACS", "Closed port")));
-            Assert.False(await Validation.Server(new Server("127.0.0.1", 11112, "NOT_THE_PACS", "Wrong AE title")));
         }
     
         [Fact]

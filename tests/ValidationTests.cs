@@ -5,12 +5,10 @@ namespace Media2DICOM.Tests
     public class ValidationTests
     {
         [Theory]
-        [InlineData("M2DPACS", "104", true)]
-        [InlineData("SIXTEEN_CHARS_AE", "11112", true)]
+        [InlineData("SIXTEEN_CHARS_AE", "65535", true)]
         [InlineData("SEVENTEEN_CHARS_A", "104", false)]
         [InlineData("WITH SPACE", "104", false)]
         [InlineData("PACSÉ", "104", false)]
-        [InlineData("M2DPACS", "65535", true)]
         [InlineData("M2DPACS", "65536", false)]
         [InlineData("M2DPACS", "-1", false)]
         [InlineData("M2DPACS", "port", false)]

@@ -20,16 +20,11 @@ namespace Dicom
         public static readonly DicomUID ModelScaleUnits7063 = new DicomUID("1.2.840.10008.6.1.1204", "Model Scale Units", DicomUidType.ContextGroupName, false);
 
         public string UID { get; }
-        public string Name { get; }
-        public DicomUidType Type { get; }
-        public bool IsRetired { get; }
 
+        /// <summary>The name, type and retired flag only describe the UID; its value is all that is written.</summary>
         public DicomUID(string uid, string name, DicomUidType type, bool retired)
         {
             UID = uid;
-            Name = name;
-            Type = type;
-            IsRetired = retired;
         }
 
         public override string ToString() => UID;
