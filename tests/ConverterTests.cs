@@ -74,7 +74,7 @@ namespace Media2DICOM.Tests
             Assert.Equal(preview.Length + preview.Length % 2, frame.Data.Length);
             Assert.Equal(preview, frame.Data.Take(preview.Length));
             // dcmtk reads the file and decodes its JPEG frame.
-            TestSetup.Dcmtk("dcmdjpeg", $"\"{output}\" \"{output}.raw\"");
+            TestSetup.RunProgram("dcmdjpeg", $"\"{output}\" \"{output}.raw\"");
         }
 
         [Fact]

@@ -23,7 +23,7 @@ namespace Media2DICOM.Tests
         public async Task RemoteReferenceIsFoundAndCopiedIntoTheExport()
         {
             TestSetup.NewSettings();
-            TestSetup.Dcmtk("storescu", $"-aec M2DPACS {Pacs.ip} {Pacs.port} \"{TestSetup.ReferenceDicom()}\"");
+            TestSetup.RunProgram("storescu", $"-aec M2DPACS {Pacs.ip} {Pacs.port} \"{TestSetup.ReferenceDicom()}\"");
 
             var study = (await FormDicomQR.FindStudies(Pacs, "DOE", "")).Single(s => s.instanceUID == "1.2.826.0.1.3680043.2.1143.1.1");
             Assert.Equal("DOE JANE", study.patientName);

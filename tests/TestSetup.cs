@@ -27,8 +27,8 @@ namespace Media2DICOM.Tests
             return M2D.Settings;
         }
     
-        /// <summary>Runs one of dcmtk's programs and returns what it printed; a failure fails the test.</summary>
-        public static string Dcmtk(string program, string arguments)
+        /// <summary>Runs one of Debian's programs (dcmtk, ffmpeg) and returns what it printed; a failure fails the test.</summary>
+        public static string RunProgram(string program, string arguments)
         {
             var info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (var process = Process.Start(info))
@@ -44,11 +44,7 @@ namespace Media2DICOM.Tests
         public static string Clip()
         {
             var clip = Path.Combine(NewFolder(), "clip.mp4");
-            var info = new ProcessStartInfo("ffmpeg", $"-v error -f lavfi -i testsrc=duration=4:size=64x48:rate=10 -pix_fmt yuv420p \"{clip}\"") { UseShellExecute = false };
-            using (var process = Process.Start(info))
-            {
-                process.WaitForExit();
-            }
+            RunProgram("ffmpeg", $"-v error -f lavfi -i testsrc=duration=4:size=64x48:rate=10 -pix_fmt yuv420p \"{clip}\"");
             return clip;
         }
 
@@ -77,7 +73,7 @@ namespace Media2DICOM.Tests
                 "(fffe,e0dd) na (SequenceDelimitationItem for re-encod.)",
             });
             var reference = Path.Combine(folder, "reference.dcm");
-            Dcmtk("dump2dcm", $"{syntaxOption} \"{dump}\" \"{reference}\"");
+            RunProgram("dump2dcm", $"{syntaxOption} \"{dump}\" \"{reference}\"");
             return reference;
         }
 

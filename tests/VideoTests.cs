@@ -58,7 +58,7 @@ namespace Media2DICOM.Tests
             Assert.Equal(48, dataset.GetValue<int>(DicomTag.Rows, 0));
             Assert.Equal(64, dataset.GetValue<int>(DicomTag.Columns, 0));
             Assert.Equal("DV", dataset.GetValue<string>(DicomTag.ConversionType, 0));
-            TestSetup.Dcmtk("dcmdjpeg", $"\"{output}\" \"{output}.raw\"");
+            TestSetup.RunProgram("dcmdjpeg", $"\"{output}\" \"{output}.raw\"");
         }
     }
 }

@@ -24,15 +24,7 @@ namespace Dicom.IO.Buffer
     /// <summary>Pads an odd-length buffer with one zero byte.</summary>
     public static class EvenLengthBuffer
     {
-        public static IByteBuffer Create(IByteBuffer buffer)
-        {
-            var data = buffer.Data;
-            if (data.Length % 2 == 0)
-                return buffer;
-            var even = new byte[data.Length + 1];
-            data.CopyTo(even, 0);
-            return new MemoryByteBuffer(even);
-        }
+        public static IByteBuffer Create(IByteBuffer buffer) => new MemoryByteBuffer(DicomElement.Pad(buffer.Data, 0));
     }
 
     /// <summary>The buffers one after the other.</summary>

@@ -73,7 +73,8 @@ namespace Dicom
             }
         }
 
-        private static byte[] Pad(byte[] data, byte padding)
+        /// <summary>Pads odd-length data to an even length with the given byte.</summary>
+        internal static byte[] Pad(byte[] data, byte padding)
         {
             if (data.Length % 2 == 0)
                 return data;
