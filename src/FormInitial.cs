@@ -161,8 +161,7 @@ namespace Media2DICOM
 
                 }
             };
-            openVideoFileDialog.ShowDialog();
-            if (openVideoFileDialog.FileNames.Length == 0)
+            if (openVideoFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -232,6 +231,10 @@ namespace Media2DICOM
             FrameToTimeStamp(totalTimeLabel, Project.video.duration);
             totalFramesInVideoField.Text = Project.video.frame_count.ToString();
             selectionRangeSlider1.Value = 0;
+            selectionRangeSlider1.SelectedMin = 0;
+            selectionRangeSlider1.SelectedMax = maxRange;
+            startTimeSlider.Left = startPoint.X;
+            endTimeSlider.Left = endPoint.X;
             // The slider value in millionths is scaled to a frame index. For example, 500,000 of
             // 3000 frames is frame 1500.
             int vidFrame = (int)((float)selectionRangeSlider1.Value * (float)Project.video.frame_count / (float)maxRange);
@@ -242,8 +245,7 @@ namespace Media2DICOM
 
         private void openReferenceDicom(object sender, EventArgs e)
         {
-            openDicomDialog.ShowDialog();
-            if (openDicomDialog.FileName == "")
+            if (openDicomDialog.ShowDialog() != DialogResult.OK)
             {
                 // Do nothing
                 return;
@@ -379,8 +381,7 @@ namespace Media2DICOM
 
         private void addModelButton_Click(object sender, EventArgs e)
         {
-            openVideoFileDialog.ShowDialog();
-            if (openVideoFileDialog.FileNames.Length == 0)
+            if (openVideoFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -688,6 +689,7 @@ namespace Media2DICOM
                         previewFrameBox.ImageLocation = Project.image_previews[0];
                         if (Project.image_previews.Count > 1)
                         {
+                            maxFrameLabel.Text = Project.image_previews.Count.ToString();
                             ShowMultiImageInterface(true);
                         }
                         else
@@ -871,8 +873,8 @@ namespace Media2DICOM
                 // 1,999,999 bytes counts as 1 MB.
                 long fileSizeMB = new System.IO.FileInfo(savePath).Length / 1000000; // In MB
                 // The limit is only checked once the file is above the warning level. Above the
-                // limit the upload stops. Between warning and limit the user decides, and
-                // declining deletes the cached file.
+                // limit the upload stops. Between warning and limit the user decides. A stop
+                // deletes the cached file and leaves the export page usable.
                 if (fileSizeMB > M2D.Settings.uploadWarning)
                 {
                     if (fileSizeMB > M2D.Settings.uploadLimit)
@@ -881,6 +883,9 @@ namespace Media2DICOM
                                 MessageBoxButtons.OK) == DialogResult.OK)
                         {
                             exportStatusLabel.Text = "Conversion cancelled.";
+                            File.Delete(savePath);
+                            SetState(UI.States.ExportedDICOM);
+                            exportStatus.BackColor = System.Drawing.Color.White;
                             return;
                         }
                     }
@@ -890,6 +895,8 @@ namespace Media2DICOM
                     {
                         exportStatusLabel.Text = "Conversion cancelled.";
                         File.Delete(savePath);
+                        SetState(UI.States.ExportedDICOM);
+                        exportStatus.BackColor = System.Drawing.Color.White;
                         return;
                     }
                 }
@@ -960,9 +967,9 @@ namespace Media2DICOM
             {
                 exportFileDialog.Title = $"Export {asset.file_name} as a DICOM ({asset_num}/{Project.assets.Count})";
                 exportFileDialog.FileName = asset.file_name + ".dcm";
-                exportFileDialog.ShowDialog();
+                bool chosen = exportFileDialog.ShowDialog() == DialogResult.OK;
                 asset.output_path = exportFileDialog.FileName;
-                if (String.IsNullOrEmpty(asset.output_path))
+                if (!chosen)
                 {
                     // User cancelled, break out without converting anything.
                     cancel = true;
@@ -1601,6 +1608,9 @@ namespace Media2DICOM
                 maxFrameTime = ((float)selectionRangeSlider1.SelectedMax / (float)maxRange) * Project.video.frame_count;
                 minFrameTime = ((float)selectionRangeSlider1.SelectedMin / (float)maxRange) * Project.video.frame_count;
                 SetState(UI.States.Loading);
+                // A new run replaces the frames of any earlier run.
+                M2D.ClearInstanceCache();
+                Project.asset.converted_paths.Clear();
                 this.videoReader = Converter.LoadVideo(Project.asset.source_path);
                 // Each start adds this handler again. The instanceRunning check at the top of
                 // GetVideoFrames makes any repeated call within one run return at once.

@@ -96,9 +96,8 @@ namespace Media2DICOM
 
             if(IsASCIISTL(file_path))
             { 
-                // Every ASCII STL writes to the same cache file, so loading a second one
-                // overwrites the first one's output.
-                converted_paths[0] = String.Format(@"{0}\{1}.stl", M2D.Settings.assetCache, "output");
+                // Each ASCII STL gets a binary copy of its own in the cache.
+                converted_paths[0] = String.Format(@"{0}\{1}-{2}.stl", M2D.Settings.assetCache, file_name, Guid.NewGuid());
                 byte[] binaryStl = ConvertAsciiToBinaryStl(file_path);
                 File.WriteAllBytes(converted_paths[0], binaryStl);
             }

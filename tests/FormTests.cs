@@ -1,5 +1,6 @@
 using Dicom;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -30,6 +31,39 @@ namespace Media2DICOM.Tests
                 Application.DoEvents();
             }
             Assert.True(condition());
+        }
+
+        private static IEnumerable<Control> Inside(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(child => Inside(child).Prepend(child));
+
+        /// <summary>
+        /// Answers the next modal dialog (a file dialog or a message box) as the user would: types the
+        /// file name, if one is given, then presses the named button.
+        /// </summary>
+        private static void AnswerNextDialog(string button, string fileName = null)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog != null)
+                {
+                    timer.Dispose();
+                    if (fileName != null)
+                    {
+                        Inside(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                    }
+                    Inside(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Presses the import button and picks a file, or cancels with no file.</summary>
+        private static void ImportMedia(Form form, string file)
+        {
+            AnswerNextDialog(file == null ? "Cancel" : "Open", file);
+            Control<Button>(form, "selectVideoButton").PerformClick();
         }
 
         /// <summary>Opens the main form with its settings in a fresh folder, as on a first start.</summary>
@@ -97,6 +131,47 @@ namespace Media2DICOM.Tests
         }
 
         [Fact]
+        public void CancelImportsNothingAndASecondVideoStartsWithItsWholeRange()
+        {
+            var form = Open(TestSetup.NewFolder());
+            var clip = TestSetup.Clip();
+            ImportMedia(form, clip);
+            var slider = Control<SelectionRangeSlider>(form, "selectionRangeSlider1");
+            Assert.Equal("13", Control<TextBox>(form, "estimatedFramesField").Text);
+            slider.SelectedMin = 275000;
+            slider.SelectedMax = 750000;
+            Control<PictureBox>(form, "startTimeSlider").Left = 140;
+
+            Control<Button>(form, "importVideoButton").PerformClick();
+            ImportMedia(form, null);
+            Assert.Empty(Project.assets);
+            Assert.Same(Control<TabPage>(form, "videoImportTab"), Control<TabControl>(form, "tabControl").SelectedTab);
+
+            ImportMedia(form, clip);
+            Assert.Equal(0, slider.SelectedMin);
+            Assert.Equal(1000000, slider.SelectedMax);
+            Assert.Equal(Control<Panel>(form, "panel1").Left, Control<PictureBox>(form, "startTimeSlider").Left);
+            Assert.Equal("13", Control<TextBox>(form, "estimatedFramesField").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void ASecondCreateFramesRunReplacesTheFirstRunsFrames()
+        {
+            var form = Open(TestSetup.NewFolder());
+            ImportMedia(form, TestSetup.Clip());
+            foreach (var sampleRate in new[] { 3, 5 })
+            {
+                Control<NumericUpDown>(form, "sampleRateField").Value = sampleRate;
+                Control<Button>(form, "videoProcessButton").PerformClick();
+                WaitFor(() => Control<Label>(form, "generateFramesLabel").Text == "Complete!" && !Control<bool>(form, "instanceRunning"));
+            }
+            // Every fifth frame of 40, saved under its offset.
+            Assert.Equal(Enumerable.Range(0, 8).Select(i => $"{i * 5}.jpg"), Project.asset.converted_paths.Select(Path.GetFileName));
+            form.Close();
+        }
+
+        [Fact]
         public void ModelSettingsApplyToEveryModelAndToOne()
         {
             var form = Open(TestSetup.NewFolder());
@@ -160,6 +235,35 @@ namespace Media2DICOM.Tests
             // Off the form's thread, which the queries would otherwise wait for.
             var study = Task.Run(() => FormDicomQR.FindStudies(server, "DOE", "")).Result.Single(s => s.instanceUID == series.study.instanceUID);
             Assert.Contains(Task.Run(() => FormDicomQR.FindSeries(server, study)).Result, s => s.id != series.id);
+            form.Close();
+        }
+
+        [Fact]
+        public void ExportPageCountsTheImagesAndADeclinedUploadLeavesItUsable()
+        {
+            var form = Open(TestSetup.NewFolder());
+            var series = TestSetup.ReferenceSeries();
+            Active.study = series.study;
+            Active.series = series;
+            foreach (var name in new[] { "a.bmp", "b.bmp", "c.bmp" })
+            {
+                var picture = Path.Combine(TestSetup.NewFolder(), name);
+                new Bitmap(16, 8).Save(picture, System.Drawing.Imaging.ImageFormat.Bmp);
+                Project.assets.Add(new Image(picture));
+            }
+            Call(form, "SetState", UI.States.LoadedDICOM);
+            Call(form, "SetState", UI.States.ExportDICOM);
+            Assert.Equal("3", Control<Label>(form, "maxFrameLabel").Text);
+
+            // Every file is above this warning level, and the user answers No.
+            M2D.Settings.uploadWarning = -1;
+            AnswerNextDialog("No");
+            Call(form, "SaveRemote", NetworkTests.Pacs);
+            WaitFor(() => Control<Label>(form, "exportStatusLabel").Text == "Conversion cancelled.");
+            Assert.Empty(Directory.GetFiles(M2D.Settings.dicomCache));
+            Assert.True(Control<ComboBox>(form, "exportOutputDropdown").Enabled);
+            Assert.True(Control<Button>(form, "exportOutputButton").Enabled);
+            Assert.True(Control<Button>(form, "importVideoButton").Enabled);
             form.Close();
         }
 

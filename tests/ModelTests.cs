@@ -49,6 +49,12 @@ endsolid tetra
             Assert.Equal(-1f, BitConverter.ToSingle(binary, 84 + 50 + 4));
             Assert.Equal(1.5f, BitConverter.ToSingle(binary, 84 + 50 + 12 + 24));
             Assert.Equal(0, BitConverter.ToUInt16(binary, 84 + 48));
+
+            // A second ASCII STL, here of one facet, has a binary copy of its own.
+            int second = AsciiStl.IndexOf("  facet normal 0 -1 0");
+            var single = new STL(NewFile("tetra.stl", AsciiStl.Remove(second, AsciiStl.IndexOf("endsolid") - second)));
+            Assert.Equal(84 + 50, File.ReadAllBytes(single.converted_paths[0]).Length);
+            Assert.Equal(binary, File.ReadAllBytes(stl.converted_paths[0]));
         }
 
         [Fact]
