@@ -138,6 +138,7 @@ namespace Media2DICOM.Tests
             ImportMedia(form, clip);
             var slider = Control<SelectionRangeSlider>(form, "selectionRangeSlider1");
             Assert.Equal("13", Control<TextBox>(form, "estimatedFramesField").Text);
+            // The range and the start marker as a drag leaves them.
             slider.SelectedMin = 275000;
             slider.SelectedMax = 750000;
             Control<PictureBox>(form, "startTimeSlider").Left = 140;
