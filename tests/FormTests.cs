@@ -66,6 +66,14 @@ namespace Media2DICOM.Tests
             Control<Button>(form, "selectVideoButton").PerformClick();
         }
 
+        /// <summary>Adds a blank picture to the project, as an image import does.</summary>
+        private static void AddImage(string name)
+        {
+            var picture = Path.Combine(TestSetup.NewFolder(), name);
+            new Bitmap(16, 8).Save(picture, System.Drawing.Imaging.ImageFormat.Bmp);
+            Project.assets.Add(new Image(picture));
+        }
+
         /// <summary>Opens the main form with its settings in a fresh folder, as on a first start.</summary>
         private static FormInitial Open(string appData)
         {
@@ -223,10 +231,7 @@ namespace Media2DICOM.Tests
             var series = TestSetup.ReferenceSeries();
             Active.study = series.study;
             Active.series = series;
-            var picture = Path.Combine(TestSetup.NewFolder(), "picture.bmp");
-            new Bitmap(16, 8).Save(picture, System.Drawing.Imaging.ImageFormat.Bmp);
-            var image = new Image(picture);
-            Project.assets.Add(image);
+            AddImage("picture.bmp");
             Converter.currentSyntax = DicomTransferSyntax.JPEGProcess1;
             Call(form, "SaveRemote", server);
             WaitFor(() => Control<Label>(form, "exportStatusLabel").Text == "Done!");
@@ -248,9 +253,7 @@ namespace Media2DICOM.Tests
             Active.series = series;
             foreach (var name in new[] { "a.bmp", "b.bmp", "c.bmp" })
             {
-                var picture = Path.Combine(TestSetup.NewFolder(), name);
-                new Bitmap(16, 8).Save(picture, System.Drawing.Imaging.ImageFormat.Bmp);
-                Project.assets.Add(new Image(picture));
+                AddImage(name);
             }
             Call(form, "SetState", UI.States.LoadedDICOM);
             Call(form, "SetState", UI.States.ExportDICOM);
