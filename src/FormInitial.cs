@@ -430,6 +430,7 @@ namespace Media2DICOM
             editVideoButton.Enabled = false;
             addDicomButton.Enabled = false;
             exportButton.Enabled = false;
+            removeModelButton.Enabled = false;
             importVideoStatus.BackColor = Color.White;
             editVideoStatus.BackColor = Color.DimGray;
             addDicomStatus.BackColor = Color.DimGray;
@@ -437,6 +438,7 @@ namespace Media2DICOM
 
             // Reset UI
             dicomImportLabel.Text = "";
+            exportStatusLabel.Text = "";
             importedDicomSummaryBox.Visible = false;
             media_edited = false;
 
@@ -687,6 +689,8 @@ namespace Media2DICOM
                     {
                         // The export page needs at least one preview image.
                         previewFrameBox.ImageLocation = Project.image_previews[0];
+                        currentFrame = 0;
+                        currentFrameLabel.Text = "1";
                         if (Project.image_previews.Count > 1)
                         {
                             maxFrameLabel.Text = Project.image_previews.Count.ToString();

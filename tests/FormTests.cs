@@ -272,6 +272,47 @@ namespace Media2DICOM.Tests
         }
 
         [Fact]
+        public void StartingOverResetsTheFrameCounterTheExportStatusAndRemove()
+        {
+            var form = Open(TestSetup.NewFolder());
+            Project.dicom_paired = true;
+            foreach (var name in new[] { "a.bmp", "b.bmp", "c.bmp" })
+            {
+                AddImage(name);
+            }
+            Call(form, "SetState", UI.States.LoadedDICOM);
+            Call(form, "SetState", UI.States.ExportDICOM);
+            Control<Button>(form, "nextFrameButton").PerformClick();
+            Control<Button>(form, "nextFrameButton").PerformClick();
+            Assert.Equal("3", Control<Label>(form, "currentFrameLabel").Text);
+            Control<Label>(form, "exportStatusLabel").Text = "Done!";
+
+            // Add DICOM, then back to Export.
+            Control<Button>(form, "addDicomButton").PerformClick();
+            Control<Button>(form, "exportButton").PerformClick();
+            Assert.Equal("1", Control<Label>(form, "currentFrameLabel").Text);
+            Control<Button>(form, "previousFrameButton").PerformClick();
+            Assert.Equal("3", Control<Label>(form, "currentFrameLabel").Text);
+
+            // Import media: two models, then Import media again and a single model.
+            Control<Button>(form, "importVideoButton").PerformClick();
+            Assert.Equal("", Control<Label>(form, "exportStatusLabel").Text);
+            var folder = TestSetup.NewFolder();
+            foreach (var name in new[] { "a.stl", "b.stl" })
+            {
+                File.WriteAllBytes(Path.Combine(folder, name), new byte[84]);
+                Project.assets.Add(new STL(Path.Combine(folder, name)));
+            }
+            Call(form, "SetState", UI.States.EditedMedia);
+            Assert.True(Control<Button>(form, "removeModelButton").Enabled);
+            Control<Button>(form, "importVideoButton").PerformClick();
+            ImportMedia(form, Path.Combine(folder, "a.stl"));
+            Assert.Single(Project.assets);
+            Assert.False(Control<Button>(form, "removeModelButton").Enabled);
+            form.Close();
+        }
+
+        [Fact]
         public void AboutNamesTheProgramAndLicensesTheLibraries()
         {
             using (var about = new FormAbout())
