@@ -74,6 +74,15 @@ namespace Media2DICOM.Tests
             Project.assets.Add(new Image(picture));
         }
 
+        /// <summary>Adds an empty binary STL to the project, as a model import does, and returns its path.</summary>
+        private static string AddModel(string name)
+        {
+            var stl = Path.Combine(TestSetup.NewFolder(), name);
+            File.WriteAllBytes(stl, new byte[84]);
+            Project.assets.Add(new STL(stl));
+            return stl;
+        }
+
         /// <summary>Opens the main form with its settings in a fresh folder, as on a first start.</summary>
         private static FormInitial Open(string appData)
         {
@@ -184,12 +193,9 @@ namespace Media2DICOM.Tests
         public void ModelSettingsApplyToEveryModelAndToOne()
         {
             var form = Open(TestSetup.NewFolder());
-            var folder = TestSetup.NewFolder();
             foreach (var name in new[] { "a.stl", "b.stl" })
             {
-                var stl = Path.Combine(folder, name);
-                File.WriteAllBytes(stl, new byte[84]);
-                Project.assets.Add(new STL(stl));
+                AddModel(name);
             }
             form.BuildGrid();
             var grid = Control<DataGridView>(form, "modelAssetGrid");
@@ -297,16 +303,12 @@ namespace Media2DICOM.Tests
             // Import media: two models, then Import media again and a single model.
             Control<Button>(form, "importVideoButton").PerformClick();
             Assert.Equal("", Control<Label>(form, "exportStatusLabel").Text);
-            var folder = TestSetup.NewFolder();
-            foreach (var name in new[] { "a.stl", "b.stl" })
-            {
-                File.WriteAllBytes(Path.Combine(folder, name), new byte[84]);
-                Project.assets.Add(new STL(Path.Combine(folder, name)));
-            }
+            var model = AddModel("a.stl");
+            AddModel("b.stl");
             Call(form, "SetState", UI.States.EditedMedia);
             Assert.True(Control<Button>(form, "removeModelButton").Enabled);
             Control<Button>(form, "importVideoButton").PerformClick();
-            ImportMedia(form, Path.Combine(folder, "a.stl"));
+            ImportMedia(form, model);
             Assert.Single(Project.assets);
             Assert.False(Control<Button>(form, "removeModelButton").Enabled);
             form.Close();
