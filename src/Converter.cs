@@ -51,7 +51,7 @@ namespace Media2DICOM
             string studyID = referenceStudy.dataset.GetValueOrDefault(DicomTag.StudyID, 0, "");
             if (studyID.Length > 16)
             {
-                studyID = studyID.Substring(0, 15);
+                studyID = studyID.Substring(0, 16);
             }
             dataset.Add(DicomTag.StudyID, studyID);
             dataset.Add(DicomTag.StudyInstanceUID, referenceStudy.dataset.GetValueOrDefault(DicomTag.StudyInstanceUID, 0, ""));
@@ -254,12 +254,12 @@ namespace Media2DICOM
             
             String uidString = stringBuilder.ToString();
 
-            if (uidString.Length > 64)
+            // Past 60 characters the reference's part is cut back to a period, so the ticks stay and
+            // the counter still fits.
+            if (uidString.Length > 60)
             {
-                stringBuilder.Length = 60;
-                uidString = stringBuilder.ToString();
-                int lastPeriod = uidString.LastIndexOf('.');
-                uidString = uidString.Substring(0, lastPeriod);
+                int lastPeriod = id.LastIndexOf('.', id.Length - (uidString.Length - 60));
+                uidString = id.Substring(0, lastPeriod) + uidString.Substring(id.Length);
             }
             // The per-process counter Project.count grows on every non-constant call, so two calls
             // in the same tick still differ.
@@ -368,7 +368,15 @@ namespace Media2DICOM
         public static VideoFileReader LoadVideo(string path)
         {
             VideoFileReader reader = new VideoFileReader();
-            reader.Open(path);
+            try
+            {
+                reader.Open(path);
+            }
+            catch
+            {
+                reader.Dispose();
+                throw;
+            }
             return reader;
         }
 

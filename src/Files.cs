@@ -27,6 +27,7 @@ namespace Media2DICOM
 
                 case ".stl":
                     return FileFormat.stl;
+                case ".jpeg":
                 case ".jpg":
                     return FileFormat.jpg;
                 case ".png":
@@ -135,16 +136,15 @@ namespace Media2DICOM
         {
             // This throws if the file is missing. A file shorter than 132 bytes reads fewer bytes
             // and fails the comparison.
-            FileStream streamFile = new FileStream(path, FileMode.Open);
-
             byte[] magicNum = new byte[4];
 
-            // A DICOM Part 10 file has a 128-byte preamble followed by the "DICM" marker.
-            streamFile.Seek(128, SeekOrigin.Begin);
+            using (FileStream streamFile = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                // A DICOM Part 10 file has a 128-byte preamble followed by the "DICM" marker.
+                streamFile.Seek(128, SeekOrigin.Begin);
 
-            streamFile.Read(magicNum, 0, 4);
-
-            streamFile.Close();
+                streamFile.Read(magicNum, 0, 4);
+            }
 
             return magicNum.SequenceEqual(new byte[] { 0x44, 0x49, 0x43, 0x4D });
         }

@@ -11,9 +11,9 @@ namespace Media2DICOM
     {
         public Image(string file_path) : base(file_path)
         {
-            // The cache name uses only the file name, so images with the same name in different
-            // folders overwrite each other's preview.
-            string path = String.Format(@"{0}\{1}-{2}.jpg", M2D.Settings.assetCache, file_name, 1);
+            // Each image gets a preview of its own in the cache, also when images in different
+            // folders share a file name.
+            string path = String.Format(@"{0}\{1}-{2}.jpg", M2D.Settings.assetCache, file_name, Guid.NewGuid());
 
             Bitmap img = new Bitmap(source_path);
             img.Save(path, ImageFormat.Jpeg);

@@ -201,9 +201,9 @@ namespace Media2DICOM
             // Lazy enumeration: the file is reopened for each query, and a file with a single line
             // throws at ElementAt(1).
             var lines = System.IO.File.ReadLines(file_path);
-            // The check needs "solid" followed by a space, and "facet " on the second line, to
+            // The check needs "solid", with or without a name, and "facet " on the second line, to
             // count as ASCII.
-            if (!lines.First().Contains("solid "))
+            if (!lines.First().Contains("solid"))
                 return false;
             if (!lines.ElementAt(1).Contains("facet "))
                 return false;
@@ -214,8 +214,8 @@ namespace Media2DICOM
     class OBJ : Model
     {
         /// <summary>
-        /// The material file must share the OBJ's name and folder; if it is missing, the
-        /// constructor throws.
+        /// The material file is looked for under the OBJ's name and folder; without one, the model
+        /// has no textures.
         /// </summary>
         string mtl_path => directory + "/" + file_name + "." + "mtl";
         List<string> texture_paths = new List<string>();
@@ -224,6 +224,8 @@ namespace Media2DICOM
         {
             type_ = FileFormat.obj;
 
+            if (!File.Exists(mtl_path))
+                return;
             using (StreamReader sr = File.OpenText(mtl_path))
             {
                 string mtl_line = "";
@@ -233,9 +235,9 @@ namespace Media2DICOM
 
                     if (mtl_line.Contains("map_Kd "))
                     {
-                        // Removing all whitespace also strips spaces inside texture file names.
-                        string mtl_line_whitespace_removed = new string(mtl_line.Where(c => !Char.IsWhiteSpace(c)).ToArray());
-                        string texture_path = mtl_line_whitespace_removed.Substring(mtl_line_whitespace_removed.IndexOf(texture_string) + texture_string.Length);
+                        // Only the whitespace around the name is trimmed, so spaces inside texture
+                        // file names stay.
+                        string texture_path = mtl_line.Substring(mtl_line.IndexOf(texture_string) + texture_string.Length).Trim();
                         texture_paths.Add(texture_path);
                     }
                 }

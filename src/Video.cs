@@ -18,9 +18,9 @@ namespace Media2DICOM
         {
             get
             {
-                // Integer division happens first: 30 fps at sampleRate 2 gives 15, so 1000/15 ≈
-                // 66.7 ms. If sampleRate is 0, this throws.
-                return 1000f/(frameRate/this.sampleRate);//framerate/sample rate = sample rate in frame ticks
+                // The time between two sampled frames: 30 fps at sampleRate 4 gives 1000/7.5 ≈
+                // 133.3 ms.
+                return 1000f/((float)frameRate/this.sampleRate);//framerate/sample rate = sample rate in frame ticks
             }
         }
         public int frame_count
@@ -42,6 +42,7 @@ namespace Media2DICOM
             duration = calculateDuration(file_path);
             var reader = loadVideo(file_path);
             frameRate = ((int)reader.FrameRate.Value);
+            reader.Close();
             var res = new MediaInfo.DotNetWrapper.MediaInfoWrapper(file_path);
         }
 
@@ -62,7 +63,15 @@ namespace Media2DICOM
         {
             VideoFileReader frameGrab = new VideoFileReader();
             // The reader is returned still open; the caller owns it and must close it.
-            frameGrab.Open(path);
+            try
+            {
+                frameGrab.Open(path);
+            }
+            catch
+            {
+                frameGrab.Dispose();
+                throw;
+            }
 
             return frameGrab;
         }

@@ -75,6 +75,8 @@ namespace Media2DICOM.Tests
             Assert.Equal(preview, frame.Data.Take(preview.Length));
             // dcmtk reads the file and decodes its JPEG frame.
             TestSetup.RunProgram("dcmdjpeg", $"\"{output}\" \"{output}.raw\"");
+            // A picture of the same name from another folder gets a preview of its own.
+            Assert.NotEqual(Project.image_previews[0], new Image(NewPicture(5, 7)).converted_paths[0]);
         }
 
         [Fact]
@@ -96,12 +98,18 @@ namespace Media2DICOM.Tests
             var second = Converter.GenerateUID(DicomUidType.SOPInstance, "SOP Instance UID", longSeries, "STUDY7", "899").UID;
             var group = Converter.GenerateUID(DicomUidType.ModelGroup, "Model Group UID", "", "STUDY7", "899", true).UID;
 
-            // A long reference UID is cut at a period, leaving room for the counter.
+            // A long reference UID is cut at a period, leaving room for the ticks and the counter.
             Assert.True(first.Length <= 64, first);
-            Assert.StartsWith("1.2.826.0.1.3680043.2.1143.1234567890.1234567890.560129.", first);
-            Assert.DoesNotContain("..", first);
+            Assert.Matches(@"^1\.2\.826\.0\.1\.3680043(\.\d+)*\.560129\.123456\.899\.\d{18}\.\d+$", first);
             int counter = int.Parse(first.Substring(first.LastIndexOf('.') + 1));
-            Assert.Equal(first.Substring(0, first.LastIndexOf('.')) + "." + (counter + 1), second);
+            Assert.EndsWith("." + (counter + 1), second);
+            // A new project starts the counter again (Project.Clear); the ticks keep its UIDs apart from the first project's.
+            Project.count = 1;
+            Assert.NotEqual(first, Converter.GenerateUID(DicomUidType.SOPInstance, "SOP Instance UID", longSeries, "STUDY7", "899").UID);
+            // A built UID of 62 characters with a two-digit counter.
+            Project.count = 10;
+            var near = Converter.GenerateUID(DicomUidType.SOPInstance, "SOP Instance UID", "1.2.826.0.1.3680043.2.114.5", "STUDY7", "899").UID;
+            Assert.True(near.Length <= 64 && !near.EndsWith("."), near);
             // The group UID is built on this program's root and the project's constant suffix.
             Assert.Equal($"{M2D.MineliaUID}.560129.123456.899.{Project.modelgroup_uid}", group);
         }

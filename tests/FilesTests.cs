@@ -52,6 +52,11 @@ namespace Media2DICOM.Tests
             Assert.True(Files.ValidateDICOM(dicom));
             Assert.False(Files.ValidateDICOM(noMarker));
             Assert.False(Files.ValidateDICOM(shortFile));
+            // A file that another program holds open for reading only is read too.
+            using (new FileStream(dicom, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.True(Files.ValidateDICOM(dicom));
+            }
         }
     }
 }

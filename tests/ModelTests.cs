@@ -55,6 +55,9 @@ endsolid tetra
             var single = new STL(NewFile("tetra.stl", AsciiStl.Remove(second, AsciiStl.IndexOf("endsolid") - second)));
             Assert.Equal(84 + 50, File.ReadAllBytes(single.converted_paths[0]).Length);
             Assert.Equal(binary, File.ReadAllBytes(stl.converted_paths[0]));
+            // A first line of "solid" with no name is ASCII too.
+            var unnamed = new STL(NewFile("unnamed.stl", AsciiStl.Replace("solid tetra", "solid")));
+            Assert.Equal(binary, File.ReadAllBytes(unnamed.converted_paths[0]));
         }
 
         [Fact]
@@ -96,6 +99,8 @@ endsolid tetra
             var obj = NewFile("cube.obj", "v 0 0 0\nf 1 1 1\n");
             File.WriteAllText(Path.ChangeExtension(obj, ".mtl"), "newmtl red\n");
             var second = new OBJ(obj);
+            // An OBJ without a material file loads too.
+            Assert.Equal("model/obj", new OBJ(NewFile("plain.obj", "v 0 0 0\n")).mime_type);
             Project.assets.Add(first);
             Project.assets.Add(second);
             Converter.currentSyntax = DicomTransferSyntax.ImplicitVRLittleEndian;
