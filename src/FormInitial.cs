@@ -102,6 +102,19 @@ namespace Media2DICOM
             videoPlayer.settings.autoStart = false;
             videoPlayer.settings.volume = 0;
             frameGeneratorBGWorker.WorkerSupportsCancellation = true;
+            // The rule is applied to the first selected file. A multi-selection that starts with a
+            // video is refused and the dialog stays open.
+            openVideoFileDialog.FileOk += (s, m) => { 
+                if(s is OpenFileDialog)
+                {
+                    if(Files.GetFileType(openVideoFileDialog.FileName) == FileType.video && openVideoFileDialog.FileNames.Length > 1)
+                    {
+                        MessageBox.Show("Please select only one video file.");
+                        m.Cancel = true;
+                    }
+
+                }
+            };
             // Under Mono a preview loaded in the background has the '\' of the cache paths turned
             // into '/'; loading it at once keeps the path as it is.
             previewFrameBox.WaitOnLoad = true;
@@ -148,19 +161,6 @@ namespace Media2DICOM
 
         private void importVideo(object sender, EventArgs e)
         {
-            // The rule is applied to the first selected file. A multi-selection that starts with a
-            // video is refused and the dialog stays open.
-            openVideoFileDialog.FileOk += (s, m) => { 
-                if(s is OpenFileDialog)
-                {
-                    if(Files.GetFileType(openVideoFileDialog.FileName) == FileType.video && openVideoFileDialog.FileNames.Length > 1)
-                    {
-                        MessageBox.Show("Please select only one video file.");
-                        m.Cancel = true;
-                    }
-
-                }
-            };
             if (openVideoFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -872,7 +872,8 @@ namespace Media2DICOM
                 string savePath = M2D.Settings.dicomCache + asset_reference.ToString() + "cache.dcm";
                 SetState(UI.States.Loading);
                 exportStatusLabel.Text = "Exporting media...";
-                await Task.Run(() => Converter.CreateDicom(Project.assets[asset_reference], savePath, Active.study, Active.series, exportSeriesDescriptionField.Text, exportAccessionNumberField.Text));
+                string description = exportSeriesDescriptionField.Text, accession = exportAccessionNumberField.Text;
+                await Task.Run(() => Converter.CreateDicom(Project.assets[asset_reference], savePath, Active.study, Active.series, description, accession));
                 // Integer division by 1,000,000 rounds down to decimal megabytes. For example,
                 // 1,999,999 bytes counts as 1 MB.
                 long fileSizeMB = new System.IO.FileInfo(savePath).Length / 1000000; // In MB
@@ -908,7 +909,20 @@ namespace Media2DICOM
                 /*
                 * Now create the stream. Time to actually store the output data.
                 */
-                await CStore(server, savePath);
+                try
+                {
+                    await CStore(server, savePath);
+                }
+                catch (Exception exception)
+                {
+                    // A refused or failed upload is shown, and the export page stays usable.
+                    MessageBox.Show(exception.Message, "Error", MessageBoxButtons.OK);
+                    exportStatusLabel.Text = "Upload failed.";
+                    File.Delete(savePath);
+                    SetState(UI.States.ExportedDICOM);
+                    exportStatus.BackColor = System.Drawing.Color.White;
+                    return;
+                }
             }
 
             exportStatusLabel.Text = "Done!";
@@ -990,11 +1004,12 @@ namespace Media2DICOM
                 * Now create the stream. Time to actually store the output data.
                 */
             exportStatusLabel.Text = "Converting media...";
+            string description = exportSeriesDescriptionField.Text, accession = exportAccessionNumberField.Text;
             await Task.Run(() =>
             {
                 foreach (var asset in Project.assets)
                 {
-                    Converter.CreateDicom(asset, asset.output_path, Active.study, Active.series, exportSeriesDescriptionField.Text, exportAccessionNumberField.Text);
+                    Converter.CreateDicom(asset, asset.output_path, Active.study, Active.series, description, accession);
                 }
             });
             // Sizes are checked only after writing. The first file over the limit is deleted and
@@ -1104,8 +1119,9 @@ namespace Media2DICOM
                 opacityTextBox.Text = "0.";
                 opacityTextBox.SelectionStart = opacityTextBox.Text.Length;
             }
-            // "0." or "1." is left as it is so the user can keep typing decimals.
-            if(opacityTextBox.Text.Length == 2 && opacityTextBox.Text[1] == '.')
+            // "0." or "1.", or decimals ending in 0 such as "0.0", are left as they are so the user
+            // can keep typing decimals.
+            if((opacityTextBox.Text.Length == 2 && opacityTextBox.Text[1] == '.') || (opacityTextBox.Text.Contains(".") && opacityTextBox.Text.EndsWith("0")))
             {
                 return;
             }
@@ -1637,6 +1653,9 @@ namespace Media2DICOM
                 // CancelAsync only requests a stop. The worker sees it at its next frame, and
                 // RunWorkerCompleted then clears the cache.
                 frameGeneratorBGWorker.CancelAsync();
+                // A new run can start once the worker has ended; RunWorkerCompleted turns the
+                // button on again.
+                videoProcessButton.Enabled = !frameGeneratorBGWorker.IsBusy;
                 SetState(UI.States.EditMedia);
             }
         }
@@ -1664,19 +1683,20 @@ namespace Media2DICOM
             DirectoryInfo cacheFolder = new DirectoryInfo(M2D.Settings.assetCache);
             List<Bitmap> GeneratedFrames = new List<Bitmap>();
             int range = Math.Abs(maxFrameTime - minFrameTime);
-            // total is truncated. A range of 10 with a sample rate of 3 gives total 3, while
-            // frames are saved at offsets 0, 3, 6 and 9.
-            int total = (int)(range / (float)frameSampleRate);
+            // total counts every saved frame. A range of 10 with a sample rate of 3 gives total 4,
+            // the frames at offsets 0, 3, 6 and 9.
+            int total = (int)Math.Ceiling(range / (float)frameSampleRate);
             // Set frame to our current start for processing
             if (!bw.CancellationPending)
             {
                 // Reads the frame at the start index so that the next ReadVideoFrame calls
                 // continue from there. This frame itself is not saved.
-                vr.ReadVideoFrame(minFrameTime);
+                vr.ReadVideoFrame(minFrameTime)?.Dispose();
             }
             else
             {
-
+                e.Cancel = true;
+                vr.Close();
                 return;
             }
             // The worker owns the reader from here on. The using block disposes it when the loop
@@ -1756,7 +1776,14 @@ namespace Media2DICOM
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            // A failed run shows its error and then ends as a cancelled one.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK);
+                creatingFrames = false;
+                SetState(UI.States.EditMedia);
+            }
+            if (e.Cancelled || e.Error != null)
             {
                 // A cancelled run removes its partial frames from the cache.
                 System.IO.Directory.CreateDirectory(M2D.Settings.assetCache);
@@ -1768,6 +1795,7 @@ namespace Media2DICOM
                 generateFramesLabel.Text = "Operation cancelled";
             }
             instanceRunning = false;
+            videoProcessButton.Enabled = true;
         }
 
         private void UpdateButton_Click(object sender, EventArgs e)

@@ -178,14 +178,29 @@ namespace Media2DICOM.Tests
         {
             var form = Open(TestSetup.NewFolder());
             ImportMedia(form, TestSetup.Clip());
-            foreach (var sampleRate in new[] { 3, 5 })
+            var button = Control<Button>(form, "videoProcessButton");
+            foreach (var sampleRate in new[] { 5, 7 })
             {
                 Control<NumericUpDown>(form, "sampleRateField").Value = sampleRate;
-                Control<Button>(form, "videoProcessButton").PerformClick();
+                button.PerformClick();
                 WaitFor(() => Control<Label>(form, "generateFramesLabel").Text == "Complete!" && !Control<bool>(form, "instanceRunning"));
             }
-            // Every fifth frame of 40, saved under its offset.
-            Assert.Equal(Enumerable.Range(0, 8).Select(i => $"{i * 5}.jpg"), Project.asset.converted_paths.Select(Path.GetFileName));
+            // Every seventh frame of 40, saved under its offset, up to the last one.
+            Assert.Equal(Enumerable.Range(0, 6).Select(i => $"{i * 7}.jpg"), Project.asset.converted_paths.Select(Path.GetFileName));
+
+            // Cancel, then press at once again: the button waits for the cancelled run to end.
+            button.PerformClick();
+            button.PerformClick();
+            button.PerformClick();
+            WaitFor(() => button.Enabled);
+            Assert.Equal("Operation cancelled", Control<Label>(form, "generateFramesLabel").Text);
+
+            // A range of 2 frames, narrower than the sample rate of 5, gives its first frame.
+            Control<SelectionRangeSlider>(form, "selectionRangeSlider1").SelectedMax = 50000;
+            Control<NumericUpDown>(form, "sampleRateField").Value = 5;
+            button.PerformClick();
+            WaitFor(() => Control<Label>(form, "generateFramesLabel").Text == "Complete!" && !Control<bool>(form, "instanceRunning"));
+            Assert.Equal(new[] { "0.jpg" }, Project.asset.converted_paths.Select(Path.GetFileName));
             form.Close();
         }
 
@@ -251,7 +266,7 @@ namespace Media2DICOM.Tests
         }
 
         [Fact]
-        public void ExportPageCountsTheImagesAndADeclinedUploadLeavesItUsable()
+        public void ExportPageCountsTheImagesAndADeclinedOrRefusedUploadLeavesItUsable()
         {
             var form = Open(TestSetup.NewFolder());
             var series = TestSetup.ReferenceSeries();
@@ -274,6 +289,14 @@ namespace Media2DICOM.Tests
             Assert.True(Control<ComboBox>(form, "exportOutputDropdown").Enabled);
             Assert.True(Control<Button>(form, "exportOutputButton").Enabled);
             Assert.True(Control<Button>(form, "importVideoButton").Enabled);
+
+            // A server that refuses the association: the error is shown and the page stays usable.
+            M2D.Settings.uploadWarning = 256;
+            AnswerNextDialog("OK");
+            Call(form, "SaveRemote", new Server("127.0.0.1", 11113, "M2DPACS", "Closed port"));
+            WaitFor(() => Control<Label>(form, "exportStatusLabel").Text == "Upload failed.");
+            Assert.Empty(Directory.GetFiles(M2D.Settings.dicomCache));
+            Assert.True(Control<Button>(form, "exportOutputButton").Enabled);
             form.Close();
         }
 
