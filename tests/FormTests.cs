@@ -174,17 +174,19 @@ namespace Media2DICOM.Tests
         }
 
         [Fact]
-        public void ASecondCreateFramesRunReplacesTheFirstRunsFrames()
+        public void CreateFramesReplacesAnEarlierRunKeepsTheLastFrameAndWaitsForACancel()
         {
             var form = Open(TestSetup.NewFolder());
             ImportMedia(form, TestSetup.Clip());
             var button = Control<Button>(form, "videoProcessButton");
-            foreach (var sampleRate in new[] { 5, 7 })
+            void CreateFrames(int sampleRate)
             {
                 Control<NumericUpDown>(form, "sampleRateField").Value = sampleRate;
                 button.PerformClick();
                 WaitFor(() => Control<Label>(form, "generateFramesLabel").Text == "Complete!" && !Control<bool>(form, "instanceRunning"));
             }
+            CreateFrames(5);
+            CreateFrames(7);
             // Every seventh frame of 40, saved under its offset, up to the last one.
             Assert.Equal(Enumerable.Range(0, 6).Select(i => $"{i * 7}.jpg"), Project.asset.converted_paths.Select(Path.GetFileName));
 
@@ -197,9 +199,7 @@ namespace Media2DICOM.Tests
 
             // A range of 2 frames, narrower than the sample rate of 5, gives its first frame.
             Control<SelectionRangeSlider>(form, "selectionRangeSlider1").SelectedMax = 50000;
-            Control<NumericUpDown>(form, "sampleRateField").Value = 5;
-            button.PerformClick();
-            WaitFor(() => Control<Label>(form, "generateFramesLabel").Text == "Complete!" && !Control<bool>(form, "instanceRunning"));
+            CreateFrames(5);
             Assert.Equal(new[] { "0.jpg" }, Project.asset.converted_paths.Select(Path.GetFileName));
             form.Close();
         }
