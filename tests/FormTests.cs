@@ -293,7 +293,7 @@ namespace Media2DICOM.Tests
             // A server that refuses the association: the error is shown and the page stays usable.
             M2D.Settings.uploadWarning = 256;
             AnswerNextDialog("OK");
-            Call(form, "SaveRemote", new Server("127.0.0.1", 11113, "M2DPACS", "Closed port"));
+            Call(form, "SaveRemote", NetworkTests.ClosedPort);
             WaitFor(() => Control<Label>(form, "exportStatusLabel").Text == "Upload failed.");
             Assert.Empty(Directory.GetFiles(M2D.Settings.dicomCache));
             Assert.True(Control<Button>(form, "exportOutputButton").Enabled);

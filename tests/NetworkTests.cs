@@ -10,13 +10,14 @@ namespace Media2DICOM.Tests
     public class NetworkTests
     {
         public static readonly Server Pacs = new Server("127.0.0.1", 11112, "M2DPACS", "Test server");
+        public static readonly Server ClosedPort = new Server("127.0.0.1", 11113, "M2DPACS", "Closed port");
 
         [Fact]
         public async Task ServerCheckAnswersWhetherTheServerEchoes()
         {
             TestSetup.NewSettings();
             Assert.True(await Validation.Server(Pacs));
-            Assert.False(await Validation.Server(new Server("127.0.0.1", 11113, "M2DPACS", "Closed port")));
+            Assert.False(await Validation.Server(ClosedPort));
         }
     
         [Fact]
