@@ -92,12 +92,12 @@ namespace Media2DICOM
             this.videoPlayButton = new System.Windows.Forms.Button();
             this.volumeLabel = new System.Windows.Forms.Label();
             this.volumeSlider = new System.Windows.Forms.TrackBar();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.endBoundPanel = new System.Windows.Forms.Panel();
+            this.startBoundPanel = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.totalTimeLabel = new System.Windows.Forms.Label();
             this.modelEditTab = new System.Windows.Forms.TabPage();
-            this.button4 = new System.Windows.Forms.Button();
+            this.nextButtonModelTab = new System.Windows.Forms.Button();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.removeModelButton = new System.Windows.Forms.Button();
             this.editModelButton = new System.Windows.Forms.Button();
@@ -110,9 +110,9 @@ namespace Media2DICOM
             this.opacityTextBox = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.MeasurementComboBox = new System.Windows.Forms.ComboBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.modelColorButton = new System.Windows.Forms.Button();
             this.modelMirrorCheckbox = new System.Windows.Forms.CheckBox();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.modelModifiedCheckbox = new System.Windows.Forms.CheckBox();
             this.dicomTab = new System.Windows.Forms.TabPage();
             this.nextButtonDicomTab = new System.Windows.Forms.Button();
             this.importedDicomSummaryBox = new System.Windows.Forms.GroupBox();
@@ -207,7 +207,7 @@ namespace Media2DICOM
             ((System.ComponentModel.ISupportInitialize)(this.startTimeSlider)).BeginInit();
             this.generateFramesProgressPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.volumeSlider)).BeginInit();
-            this.panel1.SuspendLayout();
+            this.startBoundPanel.SuspendLayout();
             this.modelEditTab.SuspendLayout();
             this.groupBox3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.modelAssetGrid)).BeginInit();
@@ -472,7 +472,7 @@ namespace Media2DICOM
             this.loadRemoteDicomButton.TabIndex = 8;
             this.loadRemoteDicomButton.Text = "Load From Database";
             this.loadRemoteDicomButton.UseVisualStyleBackColor = true;
-            this.loadRemoteDicomButton.Click += new System.EventHandler(this.button4_Click);
+            this.loadRemoteDicomButton.Click += new System.EventHandler(this.loadRemoteDicomButton_Click);
             // 
             // importedInstitutionNameField
             // 
@@ -717,8 +717,8 @@ namespace Media2DICOM
             this.videoEditTab.Controls.Add(this.videoPlayButton);
             this.videoEditTab.Controls.Add(this.volumeLabel);
             this.videoEditTab.Controls.Add(this.volumeSlider);
-            this.videoEditTab.Controls.Add(this.panel2);
-            this.videoEditTab.Controls.Add(this.panel1);
+            this.videoEditTab.Controls.Add(this.endBoundPanel);
+            this.videoEditTab.Controls.Add(this.startBoundPanel);
             this.videoEditTab.Controls.Add(this.SourceVideoBox);
             this.videoEditTab.Controls.Add(this.totalTimeLabel);
             this.videoEditTab.Controls.Add(this.currentTimeLabel);
@@ -899,32 +899,32 @@ namespace Media2DICOM
             this.volumeSlider.Size = new System.Drawing.Size(64, 45);
             this.volumeSlider.TabIndex = 37;
             this.volumeSlider.TickStyle = System.Windows.Forms.TickStyle.TopLeft;
-            this.volumeSlider.ValueChanged += new System.EventHandler(this.trackBar1_ValueChanged);
+            this.volumeSlider.ValueChanged += new System.EventHandler(this.volumeSlider_ValueChanged);
             // 
-            // panel2
+            // endBoundPanel
             // 
-            this.panel2.BackColor = System.Drawing.Color.Black;
-            this.panel2.Location = new System.Drawing.Point(351, 330);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(10, 30);
-            this.panel2.TabIndex = 35;
-            this.panel2.Visible = false;
-            this.panel2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
-            this.panel2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
-            this.panel2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
+            this.endBoundPanel.BackColor = System.Drawing.Color.Black;
+            this.endBoundPanel.Location = new System.Drawing.Point(351, 330);
+            this.endBoundPanel.Name = "endBoundPanel";
+            this.endBoundPanel.Size = new System.Drawing.Size(10, 30);
+            this.endBoundPanel.TabIndex = 35;
+            this.endBoundPanel.Visible = false;
+            this.endBoundPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
+            this.endBoundPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
+            this.endBoundPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
             // 
-            // panel1
+            // startBoundPanel
             // 
-            this.panel1.BackColor = System.Drawing.Color.Black;
-            this.panel1.Controls.Add(this.panel3);
-            this.panel1.Location = new System.Drawing.Point(63, 330);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(10, 30);
-            this.panel1.TabIndex = 34;
-            this.panel1.Visible = false;
-            this.panel1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
-            this.panel1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
-            this.panel1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
+            this.startBoundPanel.BackColor = System.Drawing.Color.Black;
+            this.startBoundPanel.Controls.Add(this.panel3);
+            this.startBoundPanel.Location = new System.Drawing.Point(63, 330);
+            this.startBoundPanel.Name = "startBoundPanel";
+            this.startBoundPanel.Size = new System.Drawing.Size(10, 30);
+            this.startBoundPanel.TabIndex = 34;
+            this.startBoundPanel.Visible = false;
+            this.startBoundPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
+            this.startBoundPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
+            this.startBoundPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
             // 
             // panel3
             // 
@@ -945,7 +945,7 @@ namespace Media2DICOM
             // 
             // modelEditTab
             // 
-            this.modelEditTab.Controls.Add(this.button4);
+            this.modelEditTab.Controls.Add(this.nextButtonModelTab);
             this.modelEditTab.Controls.Add(this.groupBox3);
             this.modelEditTab.Controls.Add(this.groupBox1);
             this.modelEditTab.Location = new System.Drawing.Point(4, 22);
@@ -956,15 +956,15 @@ namespace Media2DICOM
             this.modelEditTab.Text = "Model";
             this.modelEditTab.UseVisualStyleBackColor = true;
             // 
-            // button4
+            // nextButtonModelTab
             // 
-            this.button4.Location = new System.Drawing.Point(400, 546);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 23);
-            this.button4.TabIndex = 44;
-            this.button4.Text = "Next";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.nextButton_Click);
+            this.nextButtonModelTab.Location = new System.Drawing.Point(400, 546);
+            this.nextButtonModelTab.Name = "nextButtonModelTab";
+            this.nextButtonModelTab.Size = new System.Drawing.Size(75, 23);
+            this.nextButtonModelTab.TabIndex = 44;
+            this.nextButtonModelTab.Text = "Next";
+            this.nextButtonModelTab.UseVisualStyleBackColor = true;
+            this.nextButtonModelTab.Click += new System.EventHandler(this.nextButton_Click);
             // 
             // groupBox3
             // 
@@ -1033,9 +1033,9 @@ namespace Media2DICOM
             this.groupBox1.Controls.Add(this.opacityTextBox);
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Controls.Add(this.MeasurementComboBox);
-            this.groupBox1.Controls.Add(this.button1);
+            this.groupBox1.Controls.Add(this.modelColorButton);
             this.groupBox1.Controls.Add(this.modelMirrorCheckbox);
-            this.groupBox1.Controls.Add(this.checkBox1);
+            this.groupBox1.Controls.Add(this.modelModifiedCheckbox);
             this.groupBox1.Location = new System.Drawing.Point(7, 420);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(468, 115);
@@ -1105,16 +1105,16 @@ namespace Media2DICOM
             this.MeasurementComboBox.TabIndex = 5;
             this.MeasurementComboBox.SelectedIndexChanged += new System.EventHandler(this.MeasurementComboBox_SelectedIndexChanged);
             // 
-            // button1
+            // modelColorButton
             // 
-            this.button1.BackColor = System.Drawing.Color.Transparent;
-            this.button1.ForeColor = System.Drawing.SystemColors.ActiveBorder;
-            this.button1.Location = new System.Drawing.Point(175, 77);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(47, 23);
-            this.button1.TabIndex = 9;
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.modelColorButton.BackColor = System.Drawing.Color.Transparent;
+            this.modelColorButton.ForeColor = System.Drawing.SystemColors.ActiveBorder;
+            this.modelColorButton.Location = new System.Drawing.Point(175, 77);
+            this.modelColorButton.Name = "modelColorButton";
+            this.modelColorButton.Size = new System.Drawing.Size(47, 23);
+            this.modelColorButton.TabIndex = 9;
+            this.modelColorButton.UseVisualStyleBackColor = false;
+            this.modelColorButton.Click += new System.EventHandler(this.modelColorButton_Click);
             // 
             // modelMirrorCheckbox
             // 
@@ -1127,16 +1127,16 @@ namespace Media2DICOM
             this.modelMirrorCheckbox.UseVisualStyleBackColor = true;
             this.modelMirrorCheckbox.CheckedChanged += new System.EventHandler(this.modelMirrorCheckbox_CheckedChanged);
             // 
-            // checkBox1
+            // modelModifiedCheckbox
             // 
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new System.Drawing.Point(242, 40);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(156, 17);
-            this.checkBox1.TabIndex = 8;
-            this.checkBox1.Text = "Models have been modified";
-            this.checkBox1.UseVisualStyleBackColor = true;
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.modelModifiedCheckbox.AutoSize = true;
+            this.modelModifiedCheckbox.Location = new System.Drawing.Point(242, 40);
+            this.modelModifiedCheckbox.Name = "modelModifiedCheckbox";
+            this.modelModifiedCheckbox.Size = new System.Drawing.Size(156, 17);
+            this.modelModifiedCheckbox.TabIndex = 8;
+            this.modelModifiedCheckbox.Text = "Models have been modified";
+            this.modelModifiedCheckbox.UseVisualStyleBackColor = true;
+            this.modelModifiedCheckbox.CheckedChanged += new System.EventHandler(this.modelModifiedCheckbox_CheckedChanged);
             // 
             // dicomTab
             // 
@@ -1682,7 +1682,7 @@ namespace Media2DICOM
             0,
             0,
             0});
-            this.warningSizeField.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.warningSizeField.ValueChanged += new System.EventHandler(this.warningSizeField_ValueChanged);
             // 
             // cacheSettingsBox
             // 
@@ -2009,11 +2009,11 @@ namespace Media2DICOM
             // playbackTimer
             // 
             this.playbackTimer.Interval = 1;
-            this.playbackTimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.playbackTimer.Tick += new System.EventHandler(this.playbackTimer_Tick);
             // 
             // frameGeneratorBGWorker
             // 
-            this.frameGeneratorBGWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+            this.frameGeneratorBGWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.frameGeneratorBGWorker_RunWorkerCompleted);
             // 
             // modelColor
             // 
@@ -2061,9 +2061,9 @@ namespace Media2DICOM
             this.Name = "FormInitial";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Media2DICOM Converter";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormInitial_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormInitial_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FormInitial_Load);
             this.SourceVideoBox.ResumeLayout(false);
             this.SourceVideoBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.sampleRateField)).EndInit();
@@ -2082,7 +2082,7 @@ namespace Media2DICOM
             this.generateFramesProgressPanel.ResumeLayout(false);
             this.generateFramesProgressPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.volumeSlider)).EndInit();
-            this.panel1.ResumeLayout(false);
+            this.startBoundPanel.ResumeLayout(false);
             this.modelEditTab.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.modelAssetGrid)).EndInit();
@@ -2229,8 +2229,8 @@ namespace Media2DICOM
         private System.Windows.Forms.Button videoProcessButton;
         private SelectionRangeSlider selectionRangeSlider1;
         private System.Windows.Forms.Timer playbackTimer;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel endBoundPanel;
+        private System.Windows.Forms.Panel startBoundPanel;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Label totalTimeLabel;
         private System.Windows.Forms.TrackBar volumeSlider;
@@ -2257,8 +2257,8 @@ namespace Media2DICOM
         private System.Windows.Forms.ComboBox MeasurementComboBox;
         private System.Windows.Forms.ColorDialog modelColor;
         private System.Windows.Forms.TextBox opacityTextBox;
-        private System.Windows.Forms.CheckBox checkBox1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.CheckBox modelModifiedCheckbox;
+        private System.Windows.Forms.Button modelColorButton;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView modelAssetGrid;
         private System.Windows.Forms.GroupBox groupBox3;
@@ -2269,7 +2269,7 @@ namespace Media2DICOM
         private System.Windows.Forms.CheckBox modelAnnotationCheckbox;
         private System.Windows.Forms.Button nextButtonDicomTab;
         private System.Windows.Forms.Button nextButtonVideoTab;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button nextButtonModelTab;
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label importedAccessionNumberValue;

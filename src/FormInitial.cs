@@ -65,7 +65,7 @@ namespace Media2DICOM
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormInitial_Load(object sender, EventArgs e)
         {
             try
             {
@@ -127,8 +127,8 @@ namespace Media2DICOM
             // Marker limits come from the two hidden panels' designer positions, 63 and 351, so
             // deltaPoint is 288 px. Moving either panel in the designer changes every
             // marker-to-time conversion.
-            startPoint = panel1.Location;
-            endPoint = panel2.Location;
+            startPoint = startBoundPanel.Location;
+            endPoint = endBoundPanel.Location;
             deltaPoint = Math.Abs(endPoint.X - startPoint.X);
             // Settings must be loaded first because both cache paths below come from them.
             LoadSettings();
@@ -334,7 +334,7 @@ namespace Media2DICOM
         /// <summary>
         /// On closing, save the settings and remove the instance cache.
         /// </summary>
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormInitial_FormClosing(object sender, FormClosingEventArgs e)
         {
             M2D.Settings.Save();
             // The folder is created first so that the recursive Delete cannot fail on a missing
@@ -350,12 +350,12 @@ namespace Media2DICOM
             Application.Exit();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void modelColorButton_Click(object sender, EventArgs e)
         {
             if (modelColor.ShowDialog() == DialogResult.OK)
             {
                 Color color = modelColor.Color;
-                button1.BackColor = color;
+                modelColorButton.BackColor = color;
                 // Every asset is cast to Model. The cast throws if a non-model asset is in the
                 // list.
                 foreach(Asset asset in Project.assets)
@@ -1046,7 +1046,7 @@ namespace Media2DICOM
             M2D.Settings.seriesNumber = seriesNum;
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void loadRemoteDicomButton_Click(object sender, EventArgs e)
         {
             var form = new FormDicomQR(this, M2D.Settings.servers);
             form.ShowDialog();
@@ -1061,11 +1061,11 @@ namespace Media2DICOM
             UpdateGrid();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void modelModifiedCheckbox_CheckedChanged(object sender, EventArgs e)
         {
             foreach(Model asset in Project.assets)
             {
-                asset.modified = checkBox1.Checked;
+                asset.modified = modelModifiedCheckbox.Checked;
             }
             UpdateGrid();
         }
@@ -1258,7 +1258,7 @@ namespace Media2DICOM
             dicomServerGrid.DataSource = binding;
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void warningSizeField_ValueChanged(object sender, EventArgs e)
         {
             M2D.Settings.uploadWarning = (int)warningSizeField.Value;
         }
@@ -1460,7 +1460,7 @@ namespace Media2DICOM
             isScrubbing = true;
         }
 
-        private void panel1_MouseMove(object sender, MouseEventArgs e)
+        private void startBoundPanel_MouseMove(object sender, MouseEventArgs e)
         {
 
         }
@@ -1480,7 +1480,7 @@ namespace Media2DICOM
                         // scaled over deltaPoint - 10 = 278 px, the slider's width. For example, x
                         // = 202 gives (202 - 63) / 278 * 1,000,000 = 500,000, the middle of the
                         // clip.
-                        if (temp.X < panel2.Location.X - 10)
+                        if (temp.X < endBoundPanel.Location.X - 10)
                         {
                             float tempNum = this.deltaPoint - 10;
                             float distance = temp.X - startPoint.X;
@@ -1508,7 +1508,7 @@ namespace Media2DICOM
                         // scaled over the full deltaPoint of 288 px. For example, x = 207 gives
                         // (207 - 63) / 288 = 0.5, so SelectedMax = 500,000, and the marker snaps
                         // back onto that same point.
-                        if (temp.X > panel1.Location.X + 10)
+                        if (temp.X > startBoundPanel.Location.X + 10)
                         {
                             var tempNum = (float)this.deltaPoint;
                             var distance = (float)temp.X - (float)startPoint.X;
@@ -1551,7 +1551,7 @@ namespace Media2DICOM
             }
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void playbackTimer_Tick(object sender, EventArgs e)
         {
             // Jump back to the start of the selection once playback passes its end.
             double changeInPlayer = ((double)videoPlayer.Ctlcontrols.currentPosition / (double)videoPlayer.currentMedia.duration) * maxRange;
@@ -1598,7 +1598,7 @@ namespace Media2DICOM
             videoPause();
         }
 
-        private void trackBar1_ValueChanged(object sender, EventArgs e)
+        private void volumeSlider_ValueChanged(object sender, EventArgs e)
         {
             videoPlayer.settings.volume = volumeSlider.Value;
         }
@@ -1774,7 +1774,7 @@ namespace Media2DICOM
             media_edited = true;
         }
 
-        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void frameGeneratorBGWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // A failed run shows its error and then ends as a cancelled one.
             if (e.Error != null)

@@ -168,7 +168,7 @@ namespace Media2DICOM.Tests
             ImportMedia(form, clip);
             Assert.Equal(0, slider.SelectedMin);
             Assert.Equal(1000000, slider.SelectedMax);
-            Assert.Equal(Control<Panel>(form, "panel1").Left, Control<PictureBox>(form, "startTimeSlider").Left);
+            Assert.Equal(Control<Panel>(form, "startBoundPanel").Left, Control<PictureBox>(form, "startTimeSlider").Left);
             Assert.Equal("13", Control<TextBox>(form, "estimatedFramesField").Text);
             form.Close();
         }
