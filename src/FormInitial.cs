@@ -41,7 +41,7 @@ namespace Media2DICOM
         private VideoFileReader videoReader;
         private int currentFrame;
         private bool isPlaying = false;
-        private bool isScrubbing = false;
+        private bool isDraggingMarker = false;
         /// <summary>
         /// Slider positions are in millionths of the clip. This value must equal the selection
         /// slider's Max of 1,000,000 set in the designer, or every time and frame conversion below
@@ -51,7 +51,7 @@ namespace Media2DICOM
         private float maxFrameTime;
         private float minFrameTime;
 
-        public bool isScrubbingMarker { get; private set; } = false;
+        public bool isScrubbing { get; private set; } = false;
         private Point startPoint;
         private Point endPoint;
         private int deltaPoint;
@@ -1453,11 +1453,11 @@ namespace Media2DICOM
         }
 
         /// <summary>
-        /// Start scrubbing behavior when the mouse begins dragging the bound.
+        /// Start dragging when the mouse is pressed on a marker.
         /// </summary>
         private void marker_MouseDown(object sender, MouseEventArgs e)
         {
-            isScrubbing = true;
+            isDraggingMarker = true;
         }
 
         private void startBoundPanel_MouseMove(object sender, MouseEventArgs e)
@@ -1467,7 +1467,7 @@ namespace Media2DICOM
 
         private void playMarker_MouseMove(object sender, MouseEventArgs e)
         {
-            if(this.isScrubbing)
+            if(this.isDraggingMarker)
             {
                 PictureBox sourceImage = sender as PictureBox;
                 Point temp = new Point(sourceImage.Location.X + e.X, sourceImage.Location.Y);
@@ -1536,11 +1536,11 @@ namespace Media2DICOM
 
         private void marker_MouseUp(object sender, MouseEventArgs e)
         {
-            isScrubbing = false;
+            isDraggingMarker = false;
         }
         private void selectionRangeSlider1_MouseMove(object sender, MouseEventArgs e)
         {
-            if (this.isScrubbingMarker)
+            if (this.isScrubbing)
             {
                 // The slider fraction times the media duration gives the seek position in seconds.
                 float temp = (float)this.selectionRangeSlider1.Value / (float)this.maxRange;
@@ -1580,7 +1580,7 @@ namespace Media2DICOM
 
         private void stopPlayScrub(object sender, EventArgs e)
         {
-            isScrubbingMarker = false;
+            isScrubbing = false;
         }
 
         private void selectionRangeSlider1_MouseUp(object sender, MouseEventArgs e)
@@ -1588,13 +1588,13 @@ namespace Media2DICOM
             float temp = (float)this.selectionRangeSlider1.Value / (float)this.maxRange;
             temp = temp * (float)videoPlayer.currentMedia.duration;
             videoPlayer.Ctlcontrols.currentPosition = temp;
-            isScrubbingMarker = false;
+            isScrubbing = false;
             videoPlay();
         }
 
         private void selectionRangeSlider1_MouseDown(object sender, MouseEventArgs e)
         {
-            isScrubbingMarker = true;
+            isScrubbing = true;
             videoPause();
         }
 
