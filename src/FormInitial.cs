@@ -48,8 +48,8 @@ namespace Media2DICOM
         /// is scaled wrongly.
         /// </summary>
         private int maxRange = 1000000;
-        private float maxFrameTime;
-        private float minFrameTime;
+        private float maxFrame;
+        private float minFrame;
 
         public bool isScrubbing { get; private set; } = false;
         private Point startPoint;
@@ -1127,20 +1127,20 @@ namespace Media2DICOM
             }
             // For example, "1.5" is clamped to 1. The result is written back, and the caret is
             // moved to the end because replacing the text resets it.
-            float float_v = float.Parse(opacityTextBox.Text);
-            if (float_v > 1)
+            float opacity = float.Parse(opacityTextBox.Text);
+            if (opacity > 1)
             {
-                float_v = 1;
-            } else if(float_v < 0)
+                opacity = 1;
+            } else if(opacity < 0)
             {
-                float_v = 0;
+                opacity = 0;
             }
-            opacityTextBox.Text = float_v.ToString();
+            opacityTextBox.Text = opacity.ToString();
             opacityTextBox.SelectionStart = opacityTextBox.Text.Length;
             opacityTextBox.SelectionLength = 0;
             foreach (Model asset in Project.assets)
             {
-                asset.opacity = float_v;
+                asset.opacity = opacity;
             }
             UpdateGrid();
         }
@@ -1470,8 +1470,8 @@ namespace Media2DICOM
             if(this.isDraggingMarker)
             {
                 PictureBox sourceImage = sender as PictureBox;
-                Point temp = new Point(sourceImage.Location.X + e.X, sourceImage.Location.Y);
-                if (temp.X >= startPoint.X && temp.X <= endPoint.X)
+                Point markerPoint = new Point(sourceImage.Location.X + e.X, sourceImage.Location.Y);
+                if (markerPoint.X >= startPoint.X && markerPoint.X <= endPoint.X)
                 {
 
                     if (sourceImage.Name == "startTimeSlider")
@@ -1480,13 +1480,13 @@ namespace Media2DICOM
                         // scaled over deltaPoint - 10 = 278 px, the slider's width. For example, x
                         // = 202 gives (202 - 63) / 278 * 1,000,000 = 500,000, the middle of the
                         // clip.
-                        if (temp.X < endBoundPanel.Location.X - 10)
+                        if (markerPoint.X < endBoundPanel.Location.X - 10)
                         {
-                            float tempNum = this.deltaPoint - 10;
-                            float distance = temp.X - startPoint.X;
-                            float tempFloat = (distance / tempNum) * maxRange;
-                            selectionRangeSlider1.SelectedMin = (int)tempFloat;
-                            sourceImage.Location = temp;
+                            float trackWidth = this.deltaPoint - 10;
+                            float distance = markerPoint.X - startPoint.X;
+                            float position = (distance / trackWidth) * maxRange;
+                            selectionRangeSlider1.SelectedMin = (int)position;
+                            sourceImage.Location = markerPoint;
 
                             // Converts SelectedMin from millionths of the clip to seconds. For
                             // example, 500,000 of a 3000-frame, 30 fps video is frame 1500, which
@@ -1508,16 +1508,16 @@ namespace Media2DICOM
                         // scaled over the full deltaPoint of 288 px. For example, x = 207 gives
                         // (207 - 63) / 288 = 0.5, so SelectedMax = 500,000, and the marker snaps
                         // back onto that same point.
-                        if (temp.X > startBoundPanel.Location.X + 10)
+                        if (markerPoint.X > startBoundPanel.Location.X + 10)
                         {
-                            var tempNum = (float)this.deltaPoint;
-                            var distance = (float)temp.X - (float)startPoint.X;
-                            var tempF = distance / tempNum;
-                            var tempFloat = (float)tempF * (float)maxRange;
-                            selectionRangeSlider1.SelectedMax = (int)tempFloat;
+                            var trackWidth = (float)this.deltaPoint;
+                            var distance = (float)markerPoint.X - (float)startPoint.X;
+                            var fraction = distance / trackWidth;
+                            var position = (float)fraction * (float)maxRange;
+                            selectionRangeSlider1.SelectedMax = (int)position;
                             // Move marker so they are congruent with each other and set threshold while in motion
-                            int afterFactor = (int)(((float)tempF * (float)this.deltaPoint) + (float)startPoint.X);
-                            var newPoint = new Point(afterFactor, temp.Y);
+                            int snappedX = (int)(((float)fraction * (float)this.deltaPoint) + (float)startPoint.X);
+                            var newPoint = new Point(snappedX, markerPoint.Y);
                             sourceImage.Location = newPoint;
 
                             TimeSpan t = TimeSpan.FromSeconds((((float)selectionRangeSlider1.SelectedMax * (float)Project.video.frame_count) / maxRange) / (double)Project.video.frameRate);
@@ -1543,9 +1543,9 @@ namespace Media2DICOM
             if (this.isScrubbing)
             {
                 // The slider fraction times the media duration gives the seek position in seconds.
-                float temp = (float)this.selectionRangeSlider1.Value / (float)this.maxRange;
-                temp = temp * (float)videoPlayer.currentMedia.duration;
-                videoPlayer.Ctlcontrols.currentPosition = temp;
+                float seconds = (float)this.selectionRangeSlider1.Value / (float)this.maxRange;
+                seconds = seconds * (float)videoPlayer.currentMedia.duration;
+                videoPlayer.Ctlcontrols.currentPosition = seconds;
                 float vidFrame = ((float)this.selectionRangeSlider1.Value * (float)Project.video.frame_count) / (float)maxRange;
                 FrameToTimeStamp(currentTimeLabel, vidFrame / (float)Project.video.frameRate);
             }
@@ -1554,16 +1554,16 @@ namespace Media2DICOM
         private void playbackTimer_Tick(object sender, EventArgs e)
         {
             // Jump back to the start of the selection once playback passes its end.
-            double changeInPlayer = ((double)videoPlayer.Ctlcontrols.currentPosition / (double)videoPlayer.currentMedia.duration) * maxRange;
+            double playerPosition = ((double)videoPlayer.Ctlcontrols.currentPosition / (double)videoPlayer.currentMedia.duration) * maxRange;
 
-            if (changeInPlayer > selectionRangeSlider1.SelectedMax)
+            if (playerPosition > selectionRangeSlider1.SelectedMax)
             {
                 float resetPlayer = ((float)selectionRangeSlider1.SelectedMin / maxRange);
                 resetPlayer = (resetPlayer * (float)videoPlayer.currentMedia.duration);
                 videoPlayer.Ctlcontrols.currentPosition = resetPlayer;
             }
 
-            selectionRangeSlider1.Value = (int)changeInPlayer;
+            selectionRangeSlider1.Value = (int)playerPosition;
 
 
             if (Project.video == null)
@@ -1585,9 +1585,9 @@ namespace Media2DICOM
 
         private void selectionRangeSlider1_MouseUp(object sender, MouseEventArgs e)
         {
-            float temp = (float)this.selectionRangeSlider1.Value / (float)this.maxRange;
-            temp = temp * (float)videoPlayer.currentMedia.duration;
-            videoPlayer.Ctlcontrols.currentPosition = temp;
+            float seconds = (float)this.selectionRangeSlider1.Value / (float)this.maxRange;
+            seconds = seconds * (float)videoPlayer.currentMedia.duration;
+            videoPlayer.Ctlcontrols.currentPosition = seconds;
             isScrubbing = false;
             videoPlay();
         }
@@ -1608,9 +1608,9 @@ namespace Media2DICOM
             // Selection bounds in frames. With SelectedMin 250,000, SelectedMax 750,000 and 3000
             // frames, that is frames 750 to 2250. Both are truncated before subtracting, so 1500 /
             // sample rate 3 gives an estimate of 500.
-            this.maxFrameTime = ((float)selectionRangeSlider1.SelectedMax / (float)maxRange) * Project.video.frame_count;
-            this.minFrameTime = ((float)selectionRangeSlider1.SelectedMin / (float)maxRange) * Project.video.frame_count;
-            int estimatedFrames = ((int)this.maxFrameTime - (int)this.minFrameTime) / Project.video.sampleRate;
+            this.maxFrame = ((float)selectionRangeSlider1.SelectedMax / (float)maxRange) * Project.video.frame_count;
+            this.minFrame = ((float)selectionRangeSlider1.SelectedMin / (float)maxRange) * Project.video.frame_count;
+            int estimatedFrames = ((int)this.maxFrame - (int)this.minFrame) / Project.video.sampleRate;
             estimatedFramesField.Text = estimatedFrames.ToString();
         }
 
@@ -1625,8 +1625,8 @@ namespace Media2DICOM
                 generateFramesLabel.Text = "Converting frames...";
                 videoProcessButton.Text = "Cancel Conversion";
                 Converter.uiForm = this;
-                maxFrameTime = ((float)selectionRangeSlider1.SelectedMax / (float)maxRange) * Project.video.frame_count;
-                minFrameTime = ((float)selectionRangeSlider1.SelectedMin / (float)maxRange) * Project.video.frame_count;
+                maxFrame = ((float)selectionRangeSlider1.SelectedMax / (float)maxRange) * Project.video.frame_count;
+                minFrame = ((float)selectionRangeSlider1.SelectedMin / (float)maxRange) * Project.video.frame_count;
                 SetState(UI.States.Loading);
                 // A new run replaces the frames of any earlier run.
                 M2D.ClearInstanceCache();
@@ -1640,8 +1640,8 @@ namespace Media2DICOM
                 // start frame, end frame, sample rate.
                 List<Object> bundle = new List<object>();
                 bundle.Add(this.videoReader);
-                bundle.Add((int)minFrameTime);
-                bundle.Add((int)maxFrameTime);
+                bundle.Add((int)minFrame);
+                bundle.Add((int)maxFrame);
                 bundle.Add(Project.video.sampleRate);
                 frameGeneratorBGWorker.RunWorkerAsync(bundle);
             }
@@ -1672,50 +1672,50 @@ namespace Media2DICOM
                 return;
             }
             instanceRunning = true;
-            BackgroundWorker bw = sender as BackgroundWorker;
-            List<Object> stuff = e.Argument as List<Object>;
+            BackgroundWorker worker = sender as BackgroundWorker;
+            List<Object> bundle = e.Argument as List<Object>;
 
-            VideoFileReader vr = (VideoFileReader)stuff[0];
-            int minFrameTime = (int)stuff[1];
-            int maxFrameTime = (int)stuff[2];
-            int frameSampleRate = (int)stuff[3];
+            VideoFileReader reader = (VideoFileReader)bundle[0];
+            int minFrame = (int)bundle[1];
+            int maxFrame = (int)bundle[2];
+            int frameSampleRate = (int)bundle[3];
             System.IO.Directory.CreateDirectory(M2D.Settings.assetCache);
             DirectoryInfo cacheFolder = new DirectoryInfo(M2D.Settings.assetCache);
             List<Bitmap> GeneratedFrames = new List<Bitmap>();
-            int range = Math.Abs(maxFrameTime - minFrameTime);
+            int range = Math.Abs(maxFrame - minFrame);
             // total counts every saved frame. A range of 10 with a sample rate of 3 gives total 4,
             // the frames at offsets 0, 3, 6 and 9.
             int total = (int)Math.Ceiling(range / (float)frameSampleRate);
             // Set frame to our current start for processing
-            if (!bw.CancellationPending)
+            if (!worker.CancellationPending)
             {
                 // Reads the frame at the start index so that the next ReadVideoFrame calls
                 // continue from there. This frame itself is not saved.
-                vr.ReadVideoFrame(minFrameTime)?.Dispose();
+                reader.ReadVideoFrame(minFrame)?.Dispose();
             }
             else
             {
                 e.Cancel = true;
-                vr.Close();
+                reader.Close();
                 return;
             }
             // The worker owns the reader from here on. The using block disposes it when the loop
             // ends.
-            using (vr)
+            using (reader)
             {
                 // Walks range frames from the start and saves every frameSampleRate-th one. Files
                 // are named by the offset i, not by the absolute frame. With start 100 and rate 3,
                 // frames 100, 103, 106 become 0.jpg, 3.jpg, 6.jpg.
                 for (int i = 0; i < range; i++)
                 {
-                    using (Bitmap frame = vr.ReadVideoFrame())
+                    using (Bitmap frame = reader.ReadVideoFrame())
                     {
                         // Cancellation is checked once per frame, after that frame has been read.
                         // The reader is closed here because the return skips the rest of the loop.
-                        if (bw.CancellationPending)
+                        if (worker.CancellationPending)
                         {
                             e.Cancel = true;
-                            vr.Close();
+                            reader.Close();
                             return;
                         }
                         if (i % frameSampleRate == 0)
