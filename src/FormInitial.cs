@@ -237,7 +237,7 @@ namespace Media2DICOM
             endTimeSlider.Left = endPoint.X;
             // The slider value in millionths is scaled to a frame index. For example, 500,000 of
             // 3000 frames is frame 1500.
-            int vidFrame = (int)((float)selectionRangeSlider1.Value * (float)Project.video.frame_count / (float)maxRange);
+            int vidFrame = (int)((float)selectionRangeSlider1.Value * Project.video.frame_count / maxRange);
             FrameToTimeStamp(currentTimeLabel, vidFrame);
             SetState(UI.States.EditMedia);
             UpdateEstimate();
@@ -1403,7 +1403,7 @@ namespace Media2DICOM
             {
                 sampleRate = sampleRate > Project.video.frameRate ? Project.video.frameRate : sampleRate;
                 sampleRate = sampleRate < 1 ? 1 : sampleRate;
-                sampleRateField.Value = (decimal)sampleRate;
+                sampleRateField.Value = sampleRate;
             }
 
         }
@@ -1491,7 +1491,7 @@ namespace Media2DICOM
                             // Converts SelectedMin from millionths of the clip to seconds. For
                             // example, 500,000 of a 3000-frame, 30 fps video is frame 1500, which
                             // is 50 s, shown as 00:00:50:000.
-                            TimeSpan t = TimeSpan.FromSeconds((((float)selectionRangeSlider1.SelectedMin * (float)Project.video.frame_count) / maxRange) / (double)Project.video.frameRate);
+                            TimeSpan t = TimeSpan.FromSeconds((((float)selectionRangeSlider1.SelectedMin * Project.video.frame_count) / maxRange) / (double)Project.video.frameRate);
                             string answer = string.Format("{0:D2}:{1:D2}:{2:D2}:{3:D3}",
                                             t.Hours,
                                             t.Minutes,
@@ -1511,16 +1511,16 @@ namespace Media2DICOM
                         if (markerPoint.X > startBoundPanel.Location.X + 10)
                         {
                             var trackWidth = (float)this.deltaPoint;
-                            var distance = (float)markerPoint.X - (float)startPoint.X;
+                            var distance = (float)markerPoint.X - startPoint.X;
                             var fraction = distance / trackWidth;
-                            var position = (float)fraction * (float)maxRange;
+                            var position = fraction * maxRange;
                             selectionRangeSlider1.SelectedMax = (int)position;
                             // Move marker so they are congruent with each other and set threshold while in motion
-                            int snappedX = (int)(((float)fraction * (float)this.deltaPoint) + (float)startPoint.X);
+                            int snappedX = (int)(fraction * this.deltaPoint + startPoint.X);
                             var newPoint = new Point(snappedX, markerPoint.Y);
                             sourceImage.Location = newPoint;
 
-                            TimeSpan t = TimeSpan.FromSeconds((((float)selectionRangeSlider1.SelectedMax * (float)Project.video.frame_count) / maxRange) / (double)Project.video.frameRate);
+                            TimeSpan t = TimeSpan.FromSeconds((((float)selectionRangeSlider1.SelectedMax * Project.video.frame_count) / maxRange) / (double)Project.video.frameRate);
                             string answer = string.Format("{0:D2}:{1:D2}:{2:D2}:{3:D3}",
                                             t.Hours,
                                             t.Minutes,
@@ -1543,18 +1543,18 @@ namespace Media2DICOM
             if (this.isScrubbing)
             {
                 // The slider fraction times the media duration gives the seek position in seconds.
-                float seconds = (float)this.selectionRangeSlider1.Value / (float)this.maxRange;
+                float seconds = (float)this.selectionRangeSlider1.Value / this.maxRange;
                 seconds = seconds * (float)videoPlayer.currentMedia.duration;
                 videoPlayer.Ctlcontrols.currentPosition = seconds;
-                float vidFrame = ((float)this.selectionRangeSlider1.Value * (float)Project.video.frame_count) / (float)maxRange;
-                FrameToTimeStamp(currentTimeLabel, vidFrame / (float)Project.video.frameRate);
+                float vidFrame = ((float)this.selectionRangeSlider1.Value * Project.video.frame_count) / maxRange;
+                FrameToTimeStamp(currentTimeLabel, vidFrame / Project.video.frameRate);
             }
         }
 
         private void playbackTimer_Tick(object sender, EventArgs e)
         {
             // Jump back to the start of the selection once playback passes its end.
-            double playerPosition = ((double)videoPlayer.Ctlcontrols.currentPosition / (double)videoPlayer.currentMedia.duration) * maxRange;
+            double playerPosition = (videoPlayer.Ctlcontrols.currentPosition / videoPlayer.currentMedia.duration) * maxRange;
 
             if (playerPosition > selectionRangeSlider1.SelectedMax)
             {
@@ -1574,8 +1574,8 @@ namespace Media2DICOM
                 videoPause();
                 return;
             }
-            float vidFrame = ((float)selectionRangeSlider1.Value * (float)Project.video.frame_count) / (float)maxRange;
-            FrameToTimeStamp(currentTimeLabel, (vidFrame / (float)Project.video.frameRate));
+            float vidFrame = ((float)selectionRangeSlider1.Value * Project.video.frame_count) / maxRange;
+            FrameToTimeStamp(currentTimeLabel, (vidFrame / Project.video.frameRate));
         }
 
         private void stopPlayScrub(object sender, EventArgs e)
@@ -1585,7 +1585,7 @@ namespace Media2DICOM
 
         private void selectionRangeSlider1_MouseUp(object sender, MouseEventArgs e)
         {
-            float seconds = (float)this.selectionRangeSlider1.Value / (float)this.maxRange;
+            float seconds = (float)this.selectionRangeSlider1.Value / this.maxRange;
             seconds = seconds * (float)videoPlayer.currentMedia.duration;
             videoPlayer.Ctlcontrols.currentPosition = seconds;
             isScrubbing = false;
@@ -1608,8 +1608,8 @@ namespace Media2DICOM
             // Selection bounds in frames. With SelectedMin 250,000, SelectedMax 750,000 and 3000
             // frames, that is frames 750 to 2250. Both are truncated before subtracting, so 1500 /
             // sample rate 3 gives an estimate of 500.
-            this.maxFrame = ((float)selectionRangeSlider1.SelectedMax / (float)maxRange) * Project.video.frame_count;
-            this.minFrame = ((float)selectionRangeSlider1.SelectedMin / (float)maxRange) * Project.video.frame_count;
+            this.maxFrame = ((float)selectionRangeSlider1.SelectedMax / maxRange) * Project.video.frame_count;
+            this.minFrame = ((float)selectionRangeSlider1.SelectedMin / maxRange) * Project.video.frame_count;
             int estimatedFrames = ((int)this.maxFrame - (int)this.minFrame) / Project.video.sampleRate;
             estimatedFramesField.Text = estimatedFrames.ToString();
         }
@@ -1625,8 +1625,8 @@ namespace Media2DICOM
                 generateFramesLabel.Text = "Converting frames...";
                 videoProcessButton.Text = "Cancel Conversion";
                 Converter.uiForm = this;
-                maxFrame = ((float)selectionRangeSlider1.SelectedMax / (float)maxRange) * Project.video.frame_count;
-                minFrame = ((float)selectionRangeSlider1.SelectedMin / (float)maxRange) * Project.video.frame_count;
+                maxFrame = ((float)selectionRangeSlider1.SelectedMax / maxRange) * Project.video.frame_count;
+                minFrame = ((float)selectionRangeSlider1.SelectedMin / maxRange) * Project.video.frame_count;
                 SetState(UI.States.Loading);
                 // A new run replaces the frames of any earlier run.
                 M2D.ClearInstanceCache();
@@ -1768,7 +1768,7 @@ namespace Media2DICOM
             }
             generateFramesProgressPanel.Visible = true;
             // The percentage is capped at 100. For example, complete 50 of total 50 is 100%.
-            generateFramesProgress.Value = Math.Min(((int)((float)complete / total * 100)), 100);
+            generateFramesProgress.Value = Math.Min(((int)(complete / total * 100)), 100);
             generatedFramesLabel.Text = complete.ToString();
             totalFramesLabel.Text = total.ToString();
             media_edited = true;
