@@ -150,7 +150,7 @@ namespace Media2DICOM
                 dataset.Add(DicomTag.SOPClassUID, DicomUID.EncapsulatedSTLStorage);
                 dataset.Add(DicomTag.ModelMirroring, model.mirrored ? "YES" : "NO");
                 dataset.Add(DicomTag.ModelModification, model.modified ? "YES" : "NO");
-                dataset.Add(DicomTag.RecommendedPresentationOpacity, (float)model.opacity);
+                dataset.Add(DicomTag.RecommendedPresentationOpacity, model.opacity);
                 dataset.Add(DicomTag.MIMETypeOfEncapsulatedDocument, asset.mime_type);
                 // The display colour is stored as DICOM's CIELab ushort triple, from the model's
                 // conversion.
@@ -275,7 +275,7 @@ namespace Media2DICOM
                 uidString = uidString.Substring(0, 63);
             }
 
-            return new DicomUID(uidString.ToString(), name, type, false);
+            return new DicomUID(uidString, name, type, false);
         }
 
         /// <summary>

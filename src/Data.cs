@@ -90,8 +90,7 @@ namespace Media2DICOM
         public override string ToString()
         {
             // Series count is read at call time, so the text changes as series are added.
-            var studyString = $"{this.patientName} - {this.patientID} - {this.id} - {this.series.Count} series";
-            return studyString;
+            return $"{this.patientName} - {this.patientID} - {this.id} - {this.series.Count} series";
         }
 
         public void AddSeries(Series newSeries)

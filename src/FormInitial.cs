@@ -209,11 +209,6 @@ namespace Media2DICOM
             {
                 nextFrameButton.Visible = false;
                 previousFrameButton.Visible = false;
-                BindingSource binding = new BindingSource(typeof(Model), null);
-                foreach (Asset asset in Project.assets)
-                {
-                    binding.Add(asset);
-                }
                 BuildGrid();
                 SetState(UI.States.EditedMedia);
                 return;
@@ -1111,8 +1106,7 @@ namespace Media2DICOM
 
             if(opacityTextBox.Text.Length < 1)
             {
-                String str = "0";
-                opacityTextBox.Text = str;
+                opacityTextBox.Text = "0";
             }
             if(opacityTextBox.Text.Length == 1 && opacityTextBox.Text[0] == '.')
             {
@@ -1680,8 +1674,6 @@ namespace Media2DICOM
             int maxFrame = (int)bundle[2];
             int frameSampleRate = (int)bundle[3];
             System.IO.Directory.CreateDirectory(M2D.Settings.assetCache);
-            DirectoryInfo cacheFolder = new DirectoryInfo(M2D.Settings.assetCache);
-            List<Bitmap> GeneratedFrames = new List<Bitmap>();
             int range = Math.Abs(maxFrame - minFrame);
             // total counts every saved frame. A range of 10 with a sample rate of 3 gives total 4,
             // the frames at offsets 0, 3, 6 and 9.
@@ -1787,7 +1779,6 @@ namespace Media2DICOM
             {
                 // A cancelled run removes its partial frames from the cache.
                 System.IO.Directory.CreateDirectory(M2D.Settings.assetCache);
-                DirectoryInfo cacheFolder = new DirectoryInfo(M2D.Settings.assetCache);
                 M2D.ClearInstanceCache();
                 videoProcessButton.Text = "Create Frames";
                 generateFramesProgressPanel.Visible = false;

@@ -20,8 +20,7 @@ namespace Media2DICOM
             // Disposing the bitmap releases its lock on the source file.
             img.Dispose();
 
-            List<string> preview_paths = new List<string> { path };
-            converted_paths = preview_paths;
+            converted_paths = new List<string> { path };
         }
     }
 }

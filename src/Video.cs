@@ -55,9 +55,7 @@ namespace Media2DICOM
             var media = media_player.newMedia(file);
 
             // Truncates to whole seconds. The value may be 0 if the media has not been opened yet.
-            var duration = (int)media.duration;
-
-            return duration;
+            return (int)media.duration;
         }
         public VideoFileReader loadVideo(string path)
         {
