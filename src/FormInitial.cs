@@ -139,7 +139,7 @@ namespace Media2DICOM
             // The enum values replace the designer's unit list. Selecting one runs the unit
             // handler over the current assets.
             MeasurementComboBox.DataSource = Enum.GetValues(typeof(FileUnit));
-            MeasurementComboBox.SelectedIndex = 2;
+            MeasurementComboBox.SelectedIndex = (int)FileUnit.mm;
         }
 
         /// <summary>
@@ -1194,13 +1194,13 @@ namespace Media2DICOM
 
         private void opacityTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only '.', the digits 0 to 9 and backspace (codes 46, 48 to 57 and 8) get through.
+            // Only '.', the digits 0 to 9 and backspace get through.
             // The field's MaxLength of 4 caps the length.
-            if(e.KeyChar != 46)
+            if(e.KeyChar != '.')
             {
-                if (e.KeyChar < 48 || e.KeyChar > 57)
+                if (e.KeyChar < '0' || e.KeyChar > '9')
                 {
-                    if (e.KeyChar != 8)
+                    if (e.KeyChar != '\b')
                     {
                         e.Handled = true;
                     }
