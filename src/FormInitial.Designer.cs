@@ -649,7 +649,7 @@ namespace Media2DICOM
             this.exportOutputButton.TabIndex = 13;
             this.exportOutputButton.Text = "Export";
             this.exportOutputButton.UseVisualStyleBackColor = true;
-            this.exportOutputButton.Click += new System.EventHandler(this.saveButton_Click);
+            this.exportOutputButton.Click += new System.EventHandler(this.exportOutputButton_Click);
             // 
             // exportOutputDropdown
             // 
@@ -788,7 +788,7 @@ namespace Media2DICOM
             this.endTimeSlider.TabIndex = 42;
             this.endTimeSlider.TabStop = false;
             this.endTimeSlider.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
-            this.endTimeSlider.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
+            this.endTimeSlider.MouseMove += new System.Windows.Forms.MouseEventHandler(this.marker_MouseMove);
             this.endTimeSlider.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
             // 
             // startTimeSlider
@@ -802,7 +802,7 @@ namespace Media2DICOM
             this.startTimeSlider.TabIndex = 41;
             this.startTimeSlider.TabStop = false;
             this.startTimeSlider.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
-            this.startTimeSlider.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
+            this.startTimeSlider.MouseMove += new System.Windows.Forms.MouseEventHandler(this.marker_MouseMove);
             this.startTimeSlider.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
             // 
             // generateFramesLabel
@@ -815,7 +815,7 @@ namespace Media2DICOM
             this.generateFramesLabel.Text = "Generating frames...";
             this.generateFramesLabel.Visible = false;
             this.generateFramesLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
-            this.generateFramesLabel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
+            this.generateFramesLabel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.marker_MouseMove);
             this.generateFramesLabel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
             // 
             // generateFramesProgressPanel
@@ -860,7 +860,7 @@ namespace Media2DICOM
             this.generateFramesProgress.Size = new System.Drawing.Size(151, 27);
             this.generateFramesProgress.TabIndex = 33;
             this.generateFramesProgress.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
-            this.generateFramesProgress.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
+            this.generateFramesProgress.MouseMove += new System.Windows.Forms.MouseEventHandler(this.marker_MouseMove);
             this.generateFramesProgress.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
             // 
             // label14
@@ -880,7 +880,7 @@ namespace Media2DICOM
             this.videoPlayButton.TabIndex = 16;
             this.videoPlayButton.Text = "Play";
             this.videoPlayButton.UseVisualStyleBackColor = true;
-            this.videoPlayButton.Click += new System.EventHandler(this.VideoPlay);
+            this.videoPlayButton.Click += new System.EventHandler(this.videoPlayButton_Click);
             // 
             // volumeLabel
             // 
@@ -910,7 +910,7 @@ namespace Media2DICOM
             this.endBoundPanel.TabIndex = 35;
             this.endBoundPanel.Visible = false;
             this.endBoundPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
-            this.endBoundPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
+            this.endBoundPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.marker_MouseMove);
             this.endBoundPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
             // 
             // startBoundPanel
@@ -923,7 +923,7 @@ namespace Media2DICOM
             this.startBoundPanel.TabIndex = 34;
             this.startBoundPanel.Visible = false;
             this.startBoundPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.marker_MouseDown);
-            this.startBoundPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.playMarker_MouseMove);
+            this.startBoundPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.marker_MouseMove);
             this.startBoundPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.marker_MouseUp);
             // 
             // panel3
@@ -1712,8 +1712,8 @@ namespace Media2DICOM
             this.outputField.Name = "outputField";
             this.outputField.Size = new System.Drawing.Size(354, 20);
             this.outputField.TabIndex = 2;
-            this.outputField.Enter += new System.EventHandler(this.outputField_Click);
-            this.outputField.Leave += new System.EventHandler(this.outputField_TextChanged);
+            this.outputField.Enter += new System.EventHandler(this.outputField_Enter);
+            this.outputField.Leave += new System.EventHandler(this.outputField_Leave);
             // 
             // cacheLabel
             // 
@@ -1745,7 +1745,7 @@ namespace Media2DICOM
             this.editServerButton.TabIndex = 3;
             this.editServerButton.Text = "Edit";
             this.editServerButton.UseVisualStyleBackColor = true;
-            this.editServerButton.Click += new System.EventHandler(this.SelectServer);
+            this.editServerButton.Click += new System.EventHandler(this.EditSelectedServer);
             // 
             // removeServerButton
             // 
@@ -1781,7 +1781,7 @@ namespace Media2DICOM
             this.dicomServerGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dicomServerGrid.Size = new System.Drawing.Size(461, 289);
             this.dicomServerGrid.TabIndex = 0;
-            this.dicomServerGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SelectServer);
+            this.dicomServerGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.EditSelectedServer);
             // 
             // clientSettingsBox
             // 

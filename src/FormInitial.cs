@@ -763,7 +763,7 @@ namespace Media2DICOM
         private void CreateExportList()
         {
             var source = new BindingSource();
-            // Sentinel entry for saving locally. saveButton_Click recognises exactly these values,
+            // Sentinel entry for saving locally. exportOutputButton_Click recognises exactly these values,
             // ip "0", port 0 and AE title "Local", so they must stay in step.
             Server local = new Server("0", 0, "Local", "Save locally on this computer.");
             source.Add(local);
@@ -941,7 +941,7 @@ namespace Media2DICOM
             await client.SendAsync();
         }
 
-        private void saveButton_Click(object sender, EventArgs e)
+        private void exportOutputButton_Click(object sender, EventArgs e)
         {
             // DICOM limits Series Description, a LO element, to 64 characters. The text box itself
             // allows 256, so the limit is enforced here.
@@ -1262,7 +1262,7 @@ namespace Media2DICOM
             var form = new FormEditServer(dicomServerGrid, M2D.Settings.servers);
             form.ShowDialog();
         }
-        private void SelectServer(object sender, EventArgs e)
+        private void EditSelectedServer(object sender, EventArgs e)
         {
             // Assumes a selected row. The grid allows one full-row selection at a time.
             Server server = ((dicomServerGrid.SelectedRows[0].DataBoundItem) as Server);
@@ -1284,9 +1284,9 @@ namespace Media2DICOM
         }
 
         /// <summary>
-        /// Runs on Enter. The path itself is applied on Leave by outputField_TextChanged.
+        /// Runs on Enter. The path itself is applied on Leave by outputField_Leave.
         /// </summary>
-        private void outputField_Click(object sender, EventArgs e)
+        private void outputField_Enter(object sender, EventArgs e)
         {
             if (Project.assets.Count > 0)
             {
@@ -1295,7 +1295,7 @@ namespace Media2DICOM
             }
         }
 
-        private void outputField_TextChanged(object sender, EventArgs e)
+        private void outputField_Leave(object sender, EventArgs e)
         {
             String path = outputField.Text;
             if(String.IsNullOrEmpty(path))
@@ -1412,7 +1412,7 @@ namespace Media2DICOM
             text.Text = str;
         }
 
-        private void VideoPlay(object sender, EventArgs e)
+        private void videoPlayButton_Click(object sender, EventArgs e)
         {
             if (!isPlaying)
             {
@@ -1459,7 +1459,7 @@ namespace Media2DICOM
 
         }
 
-        private void playMarker_MouseMove(object sender, MouseEventArgs e)
+        private void marker_MouseMove(object sender, MouseEventArgs e)
         {
             if(this.isDraggingMarker)
             {
