@@ -324,16 +324,16 @@ namespace Media2DICOM
 
             try
             {
-                // Bytes per row, 3 per pixel. numRows is a byte count, not a row count.
-                int numRows = columns * 3;
-                byte[] pixels = new byte[rows * numRows];
+                // Bytes per row, 3 per pixel.
+                int rowLength = columns * 3;
+                byte[] pixels = new byte[rows * rowLength];
 
                 for (int i = 0; i < rows; i++)
                 {
                     // Rows are copied one at a time because GDI+ pads each stride to 4 bytes. For
                     // example, 101 pixels make 303 bytes in a 304-byte stride.
                     System.Runtime.InteropServices.Marshal.Copy(new IntPtr(ptr.ToInt64() + i * bmpData.Stride), pixels,
-                        i * numRows, numRows);
+                        i * rowLength, rowLength);
                 }
 
                 // GDI+ stores 24bpp pixels as B,G,R. DICOM RGB needs R,G,B.

@@ -109,7 +109,7 @@ namespace Media2DICOM
         /// </summary>
         public static bool Validate(string path)
         {
-            var modelFormats = new List<string>
+            var supportedFormats = new List<string>
             {
                 "video/mp4",
                 "model/obj",
@@ -124,7 +124,7 @@ namespace Media2DICOM
 
             var mimetype = MimeUtility.GetMimeMapping(path);
 
-            foreach (var m in modelFormats)
+            foreach (var m in supportedFormats)
             {
                 if (m == mimetype)
                     return true;

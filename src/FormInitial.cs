@@ -171,9 +171,9 @@ namespace Media2DICOM
                 return;
             }
 
-            for(int video_selection = 0; video_selection < openVideoFileDialog.FileNames.Length; video_selection++)
+            for(int file_index = 0; file_index < openVideoFileDialog.FileNames.Length; file_index++)
             {
-                String file_path = openVideoFileDialog.FileNames[video_selection];
+                String file_path = openVideoFileDialog.FileNames[file_index];
                 FileType type = Files.GetFileType(file_path);
                 FileFormat format = Files.GetFileFormat(file_path);
                 switch (type)
@@ -380,9 +380,9 @@ namespace Media2DICOM
             {
                 return;
             }
-            for (int video_selection = 0; video_selection < openVideoFileDialog.FileNames.Length; video_selection++)
+            for (int file_index = 0; file_index < openVideoFileDialog.FileNames.Length; file_index++)
             {
-                String file_path = openVideoFileDialog.FileNames[video_selection];
+                String file_path = openVideoFileDialog.FileNames[file_index];
                 if (Files.GetFileFormat(file_path) == FileFormat.obj)
                 {
                     Project.assets.Add(new OBJ(file_path));

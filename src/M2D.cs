@@ -23,7 +23,8 @@ namespace Media2DICOM
 
         public static void ClearInstanceCache()
         {
-            // Deletes the directory recursively; this throws if the directory is already gone.
+            // Deletes the directory recursively. Asking for instanceCacheDirectory creates it, so a
+            // directory already gone is no error.
             Directory.Delete(Settings.instanceCacheDirectory, true);
         }
 

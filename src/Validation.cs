@@ -47,12 +47,12 @@ namespace Media2DICOM {
             try {
                 // C-ECHO is the DICOM verification request, so success means the remote server
                 // answered.
-                DicomCEchoRequest eccho = new DicomCEchoRequest();
+                DicomCEchoRequest echo = new DicomCEchoRequest();
                 DicomClient client = new DicomClient(
                     server.ip, server.port, false, M2D.Settings.client.aeTitle,
                     server.aeTitle, 5000, 10000, 50, null
                 );
-                await client.AddRequestAsync(eccho);
+                await client.AddRequestAsync(echo);
                 await client.SendAsync();
             }
             catch {
